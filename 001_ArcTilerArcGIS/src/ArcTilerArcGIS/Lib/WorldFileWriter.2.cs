@@ -1,0 +1,83 @@
+namespace ArcTilerArcGIS.lib
+{
+    using System.Globalization;
+    using System.IO;
+    using System.Linq;
+    using System;
+    using System.Runtime.CompilerServices;
+    using GalbeRo;
+
+    public class WorldFileWriter
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+public static string GetWorldFile(string format)
+        {
+            string Func = string.Empty;
+
+            // A format holding "jpeg" loses its first six characters before matching. Unmatched
+            // formats return an empty string.
+            if (format.Contains("jpeg"))
+            {
+                format = format.Substring(6, format.Length - 6);
+            }
+
+            if (format == "tif")
+            {
+                Func = "tfw";
+            }
+
+            if (format == "jpg")
+            {
+                Func = "jgw";
+            }
+
+            if (format == "gif")
+            {
+                Func = "gfw";
+            }
+
+            if (format == "EMF")
+            {
+                Func = "emfw";
+            }
+
+            if (format == "png")
+            {
+                Func = "pgw";
+            }
+
+            return Func;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+public static void WriteWorldFile(string f, Extent extent, ITileSchema schema)
+        {
+            StreamWriter streamWriter = new StreamWriter(f);
+            double num;
+            try
+            {
+                // Pixel size is the extent width over the tile width in pixels at level "0", e.g.
+                // 2560 map units over 256 pixels gives 10.
+                double num2 = (extent.MaxX - extent.MinX) / schema.GetTileWidth("0");
+                // Negated because image rows run downward while map Y runs upward.
+                num = (extent.MaxY - extent.MinY) / schema.GetTileHeight("0") * -1.0;
+                streamWriter.WriteLine(num2.ToString(CultureInfo.InvariantCulture));
+                // Rows two and three are the rotation terms, zero for a north-up tile.
+                streamWriter.WriteLine("0");
+                streamWriter.WriteLine("0");
+                streamWriter.WriteLine(num.ToString(CultureInfo.InvariantCulture));
+                // Lines five and six place the top-left corner, so MinX is paired with MaxY.
+                streamWriter.WriteLine(extent.MinX.ToString(CultureInfo.InvariantCulture));
+                streamWriter.WriteLine(extent.MaxY.ToString(CultureInfo.InvariantCulture));
+                streamWriter.Close();
+            }
+            finally
+            {
+                if (streamWriter != null)
+                {
+                    streamWriter.Dispose();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Drawing;
+using ESRI.ArcGIS.ArcMapUI;
+using ESRI.ArcGIS.Framework;
+using ArcTilerArcGIS.Lib;
+using ESRI.ArcGIS.DataSourcesRaster;
+using ESRI.ArcGIS.Display;
+using ESRI.ArcGIS.Geodatabase;
+using ESRI.ArcGIS.Carto;
+using GalbeRo.Lib;
+using GalbeRo.Lib.Download;
+using GalbeRo.Lib.Concrete;
+using ArcTilerArcGIS.Properties;
+using System.Windows.Forms;
+
+namespace ArcTilerArcGIS.commands
+{
+    /// <summary>
+    /// COM ProgId; keep it stable and distinct from the sea-land variants.
+    /// </summary>
+    [System.Runtime.InteropServices.ProgId("AddAISSeniorSeaMapLayerCommand")]
+    public sealed class AddAISSeniorSeaMapLayerCommand : AddGalbeRoLayerCommandBase
+    {
+        #region Protected Methods
+        protected override string GetDisplayName()
+        {
+            // Sea-only senior member; easily confused with the sea-land member one command up.
+            return CommonTool.GetDisplayName(EnumGalbeRoLayer.AISSeniorSeaMapServer);
+        }
+        protected override string GetMapName()
+        {
+            return CommonTool.GetMapName(EnumGalbeRoLayer.AISSeniorSeaMapServer);
+        }
+        protected override Image GetLayerImage()
+        {
+            // Same ship-tracking icon as the sea-land commands; only the name tells them apart.
+            return Resources.GetBitmap1084();
+        }
+        protected override bool UseMercator()
+        {
+            return true;
+        }
+        #endregion
+    }
+}
