@@ -62,6 +62,8 @@ namespace AppBootstrap
         public static bool CacheWritten;
 
 
+        partial void InitializeInstance(SettingsBootstrap instance);
+
         public SettingsBootstrap()
         {
             Bootstrap2.Bootstrapper.Initialize();

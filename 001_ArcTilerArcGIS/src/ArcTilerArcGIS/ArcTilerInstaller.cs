@@ -75,7 +75,7 @@ namespace ArcTilerArcGIS
             {
                 // Any failure in locating or deleting the cache folder is caught below and only
                 // logged. The service removal that follows still runs.
-                string _workingFolder = Lib.CacheSettings.GetCacheFolder();
+                string _workingFolder = AppBootstrap.SettingsBootstrap.GetCachePath();
                 _logger.Debug("_workingFolder = " + _workingFolder);
 
                 // Delete the folder

@@ -13,6 +13,8 @@ namespace DiskCache
     {
         private string _cacheRoot;
 
+        partial void InitializeInstance(FileCache2 instance);
+
         private static readonly HashAlgorithm _hasher;
 
         public string GetCacheRoot()

@@ -44,9 +44,9 @@ namespace LicenseActivation
         {
             try
             {
-                this.textBoxAZcode.Text = SN.GetAZCode();
+                this.textBoxAZcode.Text = LicenseGuard.GetAZCode();
 
-                if (SN.FastGetRegisterType() == LicenseType.Professional || SN.FastGetRegisterType() == LicenseType.Unregisered)
+                if (LicenseGuard.FastGetRegisterType() == LicenseType.Professional || LicenseGuard.FastGetRegisterType() == LicenseType.Unregisered)
                 {
                     this.labelIsRegist.Text = "注册许可";
                 }
@@ -146,7 +146,7 @@ namespace LicenseActivation
                         // Register reads the chosen file and returns the resulting licence type;
                         // any exception it throws is shown in full in a message box rather than
                         // logged.
-                        LicenseType lt = SN.Register(openFileDialog1.FileName);
+                        LicenseType lt = LicenseGuard.Register(openFileDialog1.FileName);
                         if (lt == LicenseType.Professional || lt == LicenseType.Unregisered)
                         {
                             this.labelIsRegist.Text = "注册许可";
@@ -174,7 +174,7 @@ namespace LicenseActivation
         {
             try
             {
-                string cachefolderpath = (string)CacheSettings.GetCacheFolder();
+                string cachefolderpath = (string)AppBootstrap.SettingsBootstrap.GetCachePath();
                 // Recursive delete removes the cache folder and everything beneath it; a missing
                 // folder or a locked file raises an exception that is only logged.
                 Directory.Delete(cachefolderpath,true);

@@ -150,6 +150,8 @@ namespace Licensing
 			return ((HardwareFingerprint.HardwareIdentifier)a).ComputeMd5Fingerprint();
 		}
 
+		static partial void InitializeInstance(LicenseManager instance);
+
 		private static object instance;
 
 		private static object syncRoot;

@@ -30,6 +30,8 @@ namespace RegistrationForms
         private Label hintLabel2;
         private Label hintLabel1;
 
+        partial void InitializeBaseForm(LicenseRegistrationForm form);
+
         public LicenseRegistrationForm()
         {
             InitializeBaseForm(this);
@@ -185,7 +187,7 @@ namespace RegistrationForms
         {
             try
             {
-                Directory.Delete((string)CacheSettings.GetCacheFolder(), true);
+                Directory.Delete((string)AppBootstrap.SettingsBootstrap.GetCachePath(), true);
             }
             catch (Exception ex)
             {

@@ -211,7 +211,7 @@ namespace GalbeRo.Web { public static class RequestHelper {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static string GetString(int id)
 	{
-		return (string)cY2PdiHoDDPfBGTlhj.FVPKnvdvLAiQekMLNP.FLbwbAq6Y8(id);
+		return LayerIndexTable.ResourceStrings.GetString(id);
 	}
 }
  }

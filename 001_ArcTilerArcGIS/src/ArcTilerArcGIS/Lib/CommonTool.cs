@@ -3,7 +3,6 @@ using log4net;
 using log4net.Config;
 using log4net.Core;
 using System.Windows.Forms;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.SystemUI;
 namespace ArcTilerArcGIS.Lib
@@ -151,6 +150,14 @@ namespace ArcTilerArcGIS.Lib
                 default: return "未知图层";
             }
         }
+        /// <summary>
+        /// Configures logging from the assembly's own .config file.
+        /// </summary>
+        private static void InitBaseConfigData()
+        {
+            XmlConfigurator.Configure(new System.IO.FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location + ".config"));
+        }
+
         #region constucture
 
         /// <summary>

@@ -11,15 +11,12 @@ using System.Windows.Forms;
 using log4net;
 
 using ESRI.ArcGIS.Carto;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Display;
 using ESRI.ArcGIS.esriSystem;
-using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 
 using GalbeRo;
 using GalbeRo.Cache;
-using GalbeRo.System;
 using GalbeRo.Web;
 using ArcTilerArcGIS.Lib.Image.ExtensionMethod;
 
@@ -516,6 +513,14 @@ namespace ArcTilerArcGIS.Lib
         /// <summary>
         /// 下载线程参数
         /// </summary>
+        /// <summary>Draws one cached tile, placed by the world file beside it.</summary>
+        private void DrawTile(string tileUri)
+        {
+            IRasterLayer rasterLayer = new RasterLayerClass();
+            rasterLayer.CreateFromFilePath(tileUri);
+            rasterLayer.Draw(esriDrawPhase.esriDPGeography, m_Display, m_trackCancel);
+        }
+
         private class TileJob
         {
             /// <summary>

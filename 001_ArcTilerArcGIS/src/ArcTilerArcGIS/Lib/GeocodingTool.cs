@@ -78,7 +78,7 @@ namespace ArcTilerArcGIS.Lib
                         {
                             // The service returns GCJ-02 coordinates, which are converted to WGS84
                             // so the point matches GPS data.
-                            mark.Point = RectifyTool.Instance.GCJ02ToWGS84(new PointLatLng(double.Parse(location["lng"].ToString()), double.Parse(location["lat"].ToString())));
+                            mark.Point = RectifyTool.Instance.GCJ02ToWGS84(new PointLatLng(double.Parse(location["lat"].ToString()), double.Parse(location["lng"].ToString())));
                         }
                     }
                     #endregion

@@ -10,9 +10,7 @@ using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Framework;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.ArcMapUI;
 using System.Runtime.InteropServices;
 
@@ -29,7 +27,7 @@ namespace ArcTilerArcGIS.Lib
         private static MySqlConnection connection;
 
         /// <summary>
-        /// Builds the connection string on first use and returns the cached copy after that.
+        /// Reads the connection string from ArcTiler.dll.config on first use and returns the cached copy after that.
         /// </summary>
         private static string ToString
         {
@@ -37,7 +35,7 @@ namespace ArcTilerArcGIS.Lib
             {
                 if (string.IsNullOrEmpty(MySQLHelper.mysqlConnStr) == true)
                 {
-                    MySQLHelper.mysqlConnStr = "server=" + "203.0.113.10" + ";Port=" + "3306" + ";Uid=" + "<db-user>" + ";pwd=" + "<db-password>" + ";Database=" + "galbero";
+                    MySQLHelper.mysqlConnStr = ConfigurationHelper.GetConfig().ConnectionStrings.ConnectionStrings["UsageDatabase"].ConnectionString;
                     return MySQLHelper.mysqlConnStr;
                 }
                 else

@@ -212,6 +212,8 @@ namespace ArcTilerArcGIS.Lib
 			return ((Group)a).Success;
 		}
 
+		static partial void InitializeInstance(RectifyTool instance);
+
 		private bool gridLoaded;
 
 		private double[] lonTable;

@@ -296,6 +296,23 @@ namespace ArcTilerArcGIS.Properties
             Hooks.Startup.Run();
         }
 
+        partial void InitializeInstance(Resources instance);
+
+        internal static Bitmap qq
+        {
+            get { return (Bitmap)GetObjectFromManager(GetResourceManager(), "qq", resourceCulture); }
+        }
+
+        internal static Bitmap taobao
+        {
+            get { return (Bitmap)GetObjectFromManager(GetResourceManager(), "taobao", resourceCulture); }
+        }
+
+        internal static Bitmap login_plugin_20150525
+        {
+            get { return (Bitmap)GetObjectFromManager(GetResourceManager(), "login_plugin_20150525", resourceCulture); }
+        }
+
         private static object resourceManager;
         private static object resourceCulture;
     }

@@ -82,7 +82,7 @@ namespace ArcTilerArcGIS.Toolbars
 
 #region 添加插件 
 
-                AddItem(typeof(ArcTilerArcGIS.Commands.TileManger));
+                AddItem(typeof(ArcTilerArcGIS.commands.AboutGalbeRoCommand));
 
                 var config = ConfigurationHelper.GetConfig();
                 BeginGroup();//Separator
@@ -92,22 +92,18 @@ namespace ArcTilerArcGIS.Toolbars
                 if (Convert.ToBoolean(config.AppSettings.Settings["BaiduMapEnabled"].Value))
                     AddItem(typeof(ArcTilerArcGIS.Commands.BaiduMap));
                 if (Convert.ToBoolean(config.AppSettings.Settings["BingMapEnabled"].Value))
-                    AddItem(typeof(ArcTilerArcGIS.Commands.BingMap));
+                    AddItem(typeof(ArcTilerArcGIS.commands.AddBingAerialLayerCommand));
                 if (Convert.ToBoolean(config.AppSettings.Settings["GoogleMapEnabled"].Value))
-                    AddItem(typeof(ArcTilerArcGIS.Commands.GoogleMap));
-                if (Convert.ToBoolean(config.AppSettings.Settings["YahooMapEnabled"].Value))
-                    AddItem(typeof(ArcTilerArcGIS.Commands.YahooMap));
+                    AddItem(typeof(ArcTilerArcGIS.commands.AddGoogleStreetLayerCommand));
                 if (Convert.ToBoolean(config.AppSettings.Settings["TianDiMapEnabled"].Value))
                     AddItem(typeof(ArcTilerArcGIS.Commands.TianDiMap));
-                if (Convert.ToBoolean(config.AppSettings.Settings["KingOfMapEnabled"].Value))
-                    AddItem(typeof(ArcTilerArcGIS.Commands.KingOfMap));
                 if (Convert.ToBoolean(config.AppSettings.Settings["OpenStreetMapEnabled"].Value))
-                    AddItem(typeof(ArcTilerArcGIS.Commands.OpenStreetMap)); 
+                    AddItem(typeof(ArcTilerArcGIS.commands.AddOpenStreetMapLayerCommand)); 
 
                 BeginGroup();//Separator
 
                 AddItem(typeof(ArcTilerArcGIS.Commands.Transparent));
-                AddItem(typeof(ArcTilerArcGIS.Commands.DelDownload));
+                AddItem(typeof(ArcTilerArcGIS.commands.ClearCacheCommand));
 #endregion
 
                 // Called after the items are added, so a failure here still leaves a full toolbar,

@@ -2,13 +2,8 @@ using System.Drawing;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 using ArcTilerArcGIS.Lib;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Carto;
-using GalbeRo.Lib;
-using GalbeRo.Lib.Download;
-using GalbeRo.Lib.Concrete;
 using ArcTilerArcGIS.Properties;
 using System.Windows.Forms;
 
@@ -20,16 +15,18 @@ namespace ArcTilerArcGIS.commands
     [System.Runtime.InteropServices.ProgId("AddAISBasicSeaLandMapLayerCommand")]
     public sealed class AddAISBasicSeaLandMapLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddAISBasicSeaLandMapLayerCommand() : base(EnumGalbeRoLayer.AISBasicSeaLandMap) { }
+
         #region Protected Methods
         protected override string GetDisplayName()
         {
             // Basic sea-land member; the senior commands differ only in this enum value and their
             // ProgId.
-            return CommonTool.GetDisplayName(EnumGalbeRoLayer.AISBasicSeaLandMapServer);
+            return CommonTool.GetDisplayName(EnumGalbeRoLayer.AISBasicSeaLandMap);
         }
         protected override string GetMapName()
         {
-            return CommonTool.GetMapName(EnumGalbeRoLayer.AISBasicSeaLandMapServer);
+            return CommonTool.GetMapName(EnumGalbeRoLayer.AISBasicSeaLandMap);
         }
         protected override Image GetLayerImage()
         {

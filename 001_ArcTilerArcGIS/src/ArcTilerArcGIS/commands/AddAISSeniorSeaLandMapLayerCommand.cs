@@ -2,13 +2,8 @@ using System.Drawing;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 using ArcTilerArcGIS.Lib;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Carto;
-using GalbeRo.Lib;
-using GalbeRo.Lib.Download;
-using GalbeRo.Lib.Concrete;
 using ArcTilerArcGIS.Properties;
 using System.Windows.Forms;
 
@@ -20,15 +15,17 @@ namespace ArcTilerArcGIS.commands
     [System.Runtime.InteropServices.ProgId("AddAISSeniorSeaLandMapLayerCommand")]
     public sealed class AddAISSeniorSeaLandMapLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddAISSeniorSeaLandMapLayerCommand() : base(EnumGalbeRoLayer.AISSeniorSeaLandMap) { }
+
         #region Protected Methods
         protected override string GetDisplayName()
         {
             // Senior sea-land member; keep both lookups on the same value.
-            return CommonTool.GetDisplayName(EnumGalbeRoLayer.AISSeniorSeaLandMapServer);
+            return CommonTool.GetDisplayName(EnumGalbeRoLayer.AISSeniorSeaLandMap);
         }
         protected override string GetMapName()
         {
-            return CommonTool.GetMapName(EnumGalbeRoLayer.AISSeniorSeaLandMapServer);
+            return CommonTool.GetMapName(EnumGalbeRoLayer.AISSeniorSeaLandMap);
         }
         protected override Image GetLayerImage()
         {

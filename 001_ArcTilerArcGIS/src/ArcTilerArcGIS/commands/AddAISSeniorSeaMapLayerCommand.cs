@@ -2,13 +2,8 @@ using System.Drawing;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 using ArcTilerArcGIS.Lib;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Carto;
-using GalbeRo.Lib;
-using GalbeRo.Lib.Download;
-using GalbeRo.Lib.Concrete;
 using ArcTilerArcGIS.Properties;
 using System.Windows.Forms;
 
@@ -20,15 +15,17 @@ namespace ArcTilerArcGIS.commands
     [System.Runtime.InteropServices.ProgId("AddAISSeniorSeaMapLayerCommand")]
     public sealed class AddAISSeniorSeaMapLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddAISSeniorSeaMapLayerCommand() : base(EnumGalbeRoLayer.AISSeniorSeaMap) { }
+
         #region Protected Methods
         protected override string GetDisplayName()
         {
             // Sea-only senior member; easily confused with the sea-land member one command up.
-            return CommonTool.GetDisplayName(EnumGalbeRoLayer.AISSeniorSeaMapServer);
+            return CommonTool.GetDisplayName(EnumGalbeRoLayer.AISSeniorSeaMap);
         }
         protected override string GetMapName()
         {
-            return CommonTool.GetMapName(EnumGalbeRoLayer.AISSeniorSeaMapServer);
+            return CommonTool.GetMapName(EnumGalbeRoLayer.AISSeniorSeaMap);
         }
         protected override Image GetLayerImage()
         {

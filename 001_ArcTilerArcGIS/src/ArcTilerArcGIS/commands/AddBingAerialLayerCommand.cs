@@ -7,6 +7,8 @@ namespace ArcTilerArcGIS.commands
     [ProgId("AddBingAerialLayerCommand")]
     public sealed partial class AddBingAerialLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddBingAerialLayerCommand() : base(EnumGalbeRoLayer.BingAerial) { }
+
         /// <summary>
         /// Forwards a numeric resource id to the shared resource-string table.
         /// </summary>

@@ -34,6 +34,27 @@ namespace ArcTilerArcGIS.commands
         }
 
         /// <summary>
+        /// Captions, name and icon come from the overridable getters below, over the layer given.
+        /// </summary>
+        protected AddGalbeRoLayerCommandBase(EnumGalbeRoLayer enumGalbeRoLayer)
+        {
+            m_enumGalbeRoLayer = enumGalbeRoLayer;
+            m_caption = GetDisplayName();
+            m_name = GetMapName();
+            m_message = m_name;
+            m_toolTip = m_name;
+            m_bitmap = (Bitmap)GetLayerImage();
+        }
+
+        protected virtual string GetDisplayName() { return CommonTool.GetDisplayName(m_enumGalbeRoLayer); }
+
+        protected virtual string GetMapName() { return CommonTool.GetMapName(m_enumGalbeRoLayer); }
+
+        protected virtual Image GetLayerImage() { return null; }
+
+        protected virtual bool UseMercator() { return true; }
+
+        /// <summary>
         /// Always reports enabled, whatever OnCreate stored in m_enabled.
         /// </summary>
         public override bool Enabled

@@ -5,7 +5,6 @@ using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ADF.BaseClasses;
 using ESRI.ArcGIS.Display;
-using ArcTilerArcGIS.Common;
 using ArcTilerArcGIS.Lib;
 
 namespace ArcTilerArcGIS.commands
@@ -17,5 +16,6 @@ namespace ArcTilerArcGIS.commands
     [ProgId("AddGoogleChinaStreetLayerCommand")]
     public sealed class AddGoogleChinaStreetLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddGoogleChinaStreetLayerCommand() : base(EnumGalbeRoLayer.GoogleChinaStreetMap) { }
     }
 }

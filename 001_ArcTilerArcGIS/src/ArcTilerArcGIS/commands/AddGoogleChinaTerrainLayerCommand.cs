@@ -5,7 +5,6 @@ using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ADF.BaseClasses;
 using ESRI.ArcGIS.Display;
-using ArcTilerArcGIS.Common;
 using ArcTilerArcGIS.Lib;
 using ArcTilerArcGIS.Properties;
 namespace ArcTilerArcGIS.commands
@@ -17,5 +16,6 @@ namespace ArcTilerArcGIS.commands
     [ProgId("AddGoogleChinaTerrainLayerCommand")]
     public sealed class AddGoogleChinaTerrainLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddGoogleChinaTerrainLayerCommand() : base(EnumGalbeRoLayer.GoogleChinaTerrainMap) { }
     }
 }

@@ -5,7 +5,6 @@ using ESRI.ArcGIS.Carto;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ADF.BaseClasses;
 using ESRI.ArcGIS.Display;
-using ArcTilerArcGIS.Common;
 using ArcTilerArcGIS.Lib;
 namespace ArcTilerArcGIS.commands
 {
@@ -16,5 +15,6 @@ namespace ArcTilerArcGIS.commands
     [ProgId("AddGoogleRoadLayerCommand")]
     public sealed class AddGoogleRoadLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddGoogleRoadLayerCommand() : base(EnumGalbeRoLayer.GoogleRoadMap) { }
     }
 }

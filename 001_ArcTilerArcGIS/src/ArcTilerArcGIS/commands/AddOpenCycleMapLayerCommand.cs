@@ -2,13 +2,8 @@ using System.Drawing;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 using ArcTilerArcGIS.Lib;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Carto;
-using GalbeRo.Lib;
-using GalbeRo.Lib.Download;
-using GalbeRo.Lib.Concrete;
 using ArcTilerArcGIS.Properties;
 using System.Windows.Forms;
 
@@ -21,6 +16,8 @@ namespace ArcTilerArcGIS.commands
     [System.Runtime.InteropServices.ProgId("AddOpenCycleMapLayerCommand")]
     public sealed class AddOpenCycleMapLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddOpenCycleMapLayerCommand() : base(EnumGalbeRoLayer.OpenCycleMap) { }
+
         #region Protected Methods
         protected override string GetDisplayName()
         {

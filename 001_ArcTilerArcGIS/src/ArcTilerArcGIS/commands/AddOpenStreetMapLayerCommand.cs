@@ -7,6 +7,8 @@ namespace ArcTilerArcGIS.commands
     [ProgId("AddOpenStreetMapLayerCommand")]
     public sealed partial class AddOpenStreetMapLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddOpenStreetMapLayerCommand() : base(EnumGalbeRoLayer.OpenStreetMap) { }
+
         /// <summary>
         /// Forwards a numeric resource id to the shared resource-string table.
         /// </summary>

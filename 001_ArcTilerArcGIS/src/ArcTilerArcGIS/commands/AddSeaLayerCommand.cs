@@ -2,13 +2,8 @@ using System.Drawing;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Framework;
 using ArcTilerArcGIS.Lib;
-using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Display;
-using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Carto;
-using GalbeRo.Lib;
-using GalbeRo.Lib.Download;
-using GalbeRo.Lib.Concrete;
 using ArcTilerArcGIS.Properties;
 using System.Windows.Forms;
 
@@ -20,16 +15,18 @@ namespace ArcTilerArcGIS.commands
     [System.Runtime.InteropServices.ProgId("AddSeaLayerCommand")]
     public sealed class AddSeaLayerCommand : AddGalbeRoLayerCommandBase
     {
+        public AddSeaLayerCommand() : base(EnumGalbeRoLayer.SeaMap) { }
+
         #region Protected Methods
         protected override string GetDisplayName()
         {
             // Display name and map name must use the same enum member so the label matches the
             // tiles loaded.
-            return CommonTool.GetDisplayName(EnumGalbeRoLayer.SeaLayerMapServer);
+            return CommonTool.GetDisplayName(EnumGalbeRoLayer.SeaMap);
         }
         protected override string GetMapName()
         {
-            return CommonTool.GetMapName(EnumGalbeRoLayer.SeaLayerMapServer);
+            return CommonTool.GetMapName(EnumGalbeRoLayer.SeaMap);
         }
         protected override Image GetLayerImage()
         {

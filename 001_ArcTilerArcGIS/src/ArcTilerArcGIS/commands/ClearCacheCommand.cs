@@ -45,7 +45,7 @@ namespace ArcTilerArcGIS.commands
                     // Deletes the cache folder itself along with every file and subfolder. A
                     // locked file throws and lands in the catch, so part of the cache may already
                     // be gone.
-                    Directory.Delete(CacheSettings.GetCacheFolder(), true);
+                    Directory.Delete(AppBootstrap.SettingsBootstrap.GetCachePath(), true);
                     MessageBox.Show("地图缓存文件已经清空", "地图缓存", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }

@@ -135,7 +135,7 @@ namespace ArcTilerArcGIS.commands
                 IConfig config = ConfigHelper.GetConfig(galberoLayer.EnumGalbeRoLayer);
                 GalbeRo.ITileSource tileSource = config.CreateTileSource();
                 int tileTimeOut = ConfigurationHelper.GetTileTimeOut();
-                GalbeRo.Cache.FileCache cache = CacheDirectory.GetFileCache(CacheSettings.GetCacheFolder(), config, galberoLayer.EnumGalbeRoLayer);
+                GalbeRo.Cache.FileCache cache = CacheDirectory.GetFileCache(AppBootstrap.SettingsBootstrap.GetCachePath(), config, galberoLayer.EnumGalbeRoLayer);
 
                 // The focus map doubles as the active view whose extent is cached. The timeout
                 // comes from configuration, not from the layer.

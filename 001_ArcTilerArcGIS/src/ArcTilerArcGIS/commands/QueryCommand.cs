@@ -7,8 +7,6 @@ using ESRI.ArcGIS.ADF.BaseClasses;
 using ESRI.ArcGIS.ADF.CATIDs;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Carto;
-using ESRI.ArcGIS.
-DataSourcesRaster;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.SystemUI;
 using ESRI.ArcGIS.Display;
