@@ -59,12 +59,7 @@ static class Program
             stop.Start();
         };
         start.Start();
-        if (answer != null)
-        {
-            var watch = new Timer { Interval = 200 };
-            watch.Tick += (s, e) => AnswerMessageBoxes();
-            watch.Start();
-        }
+        if (answer != null) MessageBoxAnswerer.Start(answer, Console.WriteLine);
         Application.Run();
         return exitCode;
     }
@@ -147,26 +142,5 @@ static class Program
         if (verbose)
             foreach (var r in map.Display.Rasters)
                 Console.WriteLine("  " + r.Path + "  transparency=" + r.Transparency);
-    }
-
-    /// <summary>Answers Mono's message boxes (MessageBox+MessageBoxForm) as --answer says.</summary>
-    static void AnswerMessageBoxes()
-    {
-        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-        {
-            if (!form.GetType().Name.Contains("MessageBox") || !form.Visible || form.Tag as string == "answered") continue;
-            form.Tag = "answered";
-            const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-            string text = form.GetType().GetField("msgbox_text", Private)?.GetValue(form) as string;
-            var buttons = (MessageBoxButtons)(form.GetType().GetField("msgbox_buttons", Private)?.GetValue(form) ?? MessageBoxButtons.OK);
-            // The answer asked for if the box has it; else No falls back to Cancel, and anything to OK.
-            string has = buttons.ToString();
-            DialogResult wanted = answer == "yes" ? DialogResult.Yes : answer == "no" ? DialogResult.No : DialogResult.OK;
-            DialogResult result = has.Contains(wanted.ToString()) ? wanted
-                : wanted == DialogResult.No && has.Contains("Cancel") ? DialogResult.Cancel
-                : has.Contains("OK") ? DialogResult.OK : wanted;
-            Console.WriteLine("messagebox: [" + form.Text + "] " + text + " -> " + result);
-            form.BeginInvoke(new Action(() => form.DialogResult = result));
-        }
     }
 }

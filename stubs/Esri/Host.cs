@@ -14,6 +14,12 @@ namespace ESRI.ArcGIS.StandIn
 {
     public sealed class ArcMapApplication : IApplication, IMxApplication, IStatusBar
     {
+        /// <summary>
+        /// Mono's blocking web requests wait on thread-pool threads, which .NET Framework's don't;
+        /// a pool minimum above the plug-in's cap of 25 keeps its parallel downloads from starving.
+        /// </summary>
+        static ArcMapApplication() => System.Threading.ThreadPool.SetMinThreads(64, 64);
+
         public MxDocument Document { get; } = new MxDocument();
         public CountingProgressor ProgressBar { get; } = new CountingProgressor();
         public Map Map => Document.Map;
