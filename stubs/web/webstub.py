@@ -143,6 +143,7 @@ class Handler(BaseHTTPRequestHandler):
 
 if __name__ == '__main__':
     port = int(sys.argv[1]) if len(sys.argv) > 1 else 8118
+    ThreadingHTTPServer.request_queue_size = 128   # the plug-in fetches up to 25 tiles at once
     server = ThreadingHTTPServer(('127.0.0.1', port), Handler)
     server.daemon_threads = True
     sys.stderr.write('webstub: stand-in web services on http://127.0.0.1:%d (use as http_proxy)\n' % port)
