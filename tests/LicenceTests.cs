@@ -1,7 +1,9 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using ArcTilerArcGIS.commands;
 using ArcTilerArcGIS.Lib;
+using ESRI.ArcGIS.StandIn;
 using MySql.Data.MySqlClient;
 using RegistrationForms;
 using Xunit;
@@ -18,14 +20,21 @@ namespace ArcTiler.Tests
         }
 
         [Fact]
-        public void RegistrationWindowShowsTheMachineCodeAndTheUnregisteredState()
+        public void AboutOpensTheRegistrationWindowWithTheMachineCodeToCopy()
         {
-            using (var form = new LicenseRegistrationForm())
+            var about = new AboutGalbeRoCommand();
+            about.OnCreate(new ArcMapApplication());
+            about.OnClick();
+            using (LicenseRegistrationForm form = Application.OpenForms.OfType<LicenseRegistrationForm>().Last())
             {
                 string code = Find<TextBox>(form).Text;
                 Assert.Equal(LicenseGuard.GetAZCode(), code);
                 Assert.NotEmpty(code);
                 Assert.NotNull(Find<Label>(form, LayerIndexTable.ResourceStrings.GetString(4470)));
+
+                var copy = Find<Button>(form, LayerIndexTable.ResourceStrings.GetString(5524));
+                Assert.Single(OnlineLayerTests.Answering("ok", copy.PerformClick));
+                Assert.Equal(code, Clipboard.GetText());
             }
         }
 
