@@ -36,6 +36,7 @@ namespace ArcTilerArcGIS.Lib
     public static class ConfigHelper
     {
         private const double MercatorHalfWorld = 20037508.342789244;
+        private static readonly Extent World = new Extent(-MercatorHalfWorld, -MercatorHalfWorld, MercatorHalfWorld, MercatorHalfWorld);
 
         public static IConfig GetConfig(EnumGalbeRoLayer layer)
         {
@@ -62,8 +63,7 @@ namespace ArcTilerArcGIS.Lib
                     // Baidu's grid has its origin at (0, 0), counts rows northward and has
                     // 2^(18 - z) metres a pixel.
                     return new TileConfig("http://online1.map.bdimg.com/onlinelabel/?qt=tile&x={x}&y={y}&z={z}&styles=pl",
-                        new TileSchema("EPSG:3857", "png", 0, 0, false, new Extent(-MercatorHalfWorld, -MercatorHalfWorld, MercatorHalfWorld, MercatorHalfWorld),
-                            Levels(3, 19, z => Math.Pow(2, 18 - z))));
+                        new TileSchema("EPSG:3857", "png", 0, 0, false, World, Levels(3, 19, z => Math.Pow(2, 18 - z))));
                 default:
                     throw new NotSupportedException(layer.ToString());
             }
@@ -72,8 +72,7 @@ namespace ArcTilerArcGIS.Lib
         /// <summary>The usual web map grid: Web Mercator, origin at the top left, rows counted downward.</summary>
         private static IConfig Mercator(string url, string format)
         {
-            return new TileConfig(url, new TileSchema("EPSG:3857", format, -MercatorHalfWorld, MercatorHalfWorld, true,
-                new Extent(-MercatorHalfWorld, -MercatorHalfWorld, MercatorHalfWorld, MercatorHalfWorld),
+            return new TileConfig(url, new TileSchema("EPSG:3857", format, -MercatorHalfWorld, MercatorHalfWorld, true, World,
                 Levels(0, 19, z => 2 * MercatorHalfWorld / 256 / Math.Pow(2, z))));
         }
 
