@@ -66,13 +66,13 @@ static class Program
 
     static void Perform(string verb, List<string> names)
     {
-        if (scale.HasValue) App.Map.MapScale = scale.Value;
         if (verb == "toolbar") ShowToolbar();
         else if (verb == "menu") ShowMenu(names[0]);
         else
         {
             foreach (string name in names)
             {
+                if (scale.HasValue) App.Map.MapScale = scale.Value;   // before each command, as a user zooms
                 var command = (BaseCommand)Activator.CreateInstance(FindType(name, typeof(BaseCommand)));
                 command.OnCreate(App);
                 Console.WriteLine("command " + command.GetType().FullName + ": Enabled=" + command.Enabled);
