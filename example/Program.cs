@@ -13,14 +13,14 @@ using ESRI.ArcGIS.SystemUI;
 
 static class Program
 {
-    const string Usage = "usage: Example.exe [--scale N] [--wait S] [--answer yes|no|ok] [-v] (toolbar | run <Command>... | menu <MenuDef>)";
+    const string Usage = "usage: Example.exe [--scale N] [--wait S] [--answer yes|no|ok] [--type TEXT] [-v] (toolbar | run <Command>... | menu <MenuDef>)";
     static readonly ArcMapApplication App = new ArcMapApplication();
     static Assembly plugin;
     static Assembly Plugin => plugin ?? (plugin = Assembly.Load("ArcTiler"));
     static readonly List<object> KeepAlive = new List<object>();   // the toolbar's timer lives as long as the toolbar
     static double? scale;
     static int waitSeconds, exitCode;
-    static string answer;
+    static string answer, typed;
     static bool verbose;
 
     [STAThread]
@@ -36,6 +36,7 @@ static class Program
                     case "--scale": scale = double.Parse(args[++i], CultureInfo.InvariantCulture); break;
                     case "--wait": waitSeconds = int.Parse(args[++i], CultureInfo.InvariantCulture); break;
                     case "--answer": answer = args[++i].ToLowerInvariant(); break;
+                    case "--type": typed = args[++i]; break;
                     case "-v": verbose = true; break;
                     default: rest.Add(args[i]); break;
                 }
@@ -77,9 +78,22 @@ static class Program
                 command.OnCreate(App);
                 Console.WriteLine("command " + command.GetType().FullName + ": Enabled=" + command.Enabled);
                 if (command.Enabled) command.OnClick();
+                if (typed != null) TypeIntoOpenForm();
             }
             App.Map.Refresh();
             PrintMap();
+        }
+    }
+
+    /// <summary>The user's part at a form a command opened: types into its text box and presses its button.</summary>
+    static void TypeIntoOpenForm()
+    {
+        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Tag == null && f.Controls.OfType<TextBox>().Any()).ToList())
+        {
+            form.Tag = "typed";
+            form.Controls.OfType<TextBox>().First().Text = typed;
+            Console.WriteLine("typed into " + form.Name + ": " + typed);
+            form.Controls.OfType<Button>().First().PerformClick();
         }
     }
 
