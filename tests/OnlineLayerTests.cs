@@ -78,13 +78,17 @@ namespace ArcTiler.Tests
                 .Select(t => new object[] { t.Name });
         }
 
+        private static AddGalbeRoLayerCommandBase LayerCommand(string name)
+        {
+            return (AddGalbeRoLayerCommandBase)Activator.CreateInstance(typeof(AddGalbeRoLayerCommandBase).Assembly.GetTypes().Single(t => t.Name == name));
+        }
+
         [Theory]
         [MemberData(nameof(LayerCommands))]
         public void EachLayerCommandAddsItsOwnMapAndItsTilesLand(string commandName)
         {
             string cache = FreshCache();
-            var command = (AddGalbeRoLayerCommandBase)Activator.CreateInstance(
-                typeof(AddGalbeRoLayerCommandBase).Assembly.GetTypes().Single(t => t.Name == commandName));
+            AddGalbeRoLayerCommandBase command = LayerCommand(commandName);
             ArcMapApplication app = MapWith(command, 12958000, 4853000, 200000);
             app.Map.Refresh();
 
@@ -102,7 +106,7 @@ namespace ArcTiler.Tests
             var app = new ArcMapApplication();
             foreach (object[] name in LayerCommands())
             {
-                var command = (BaseCommand)Activator.CreateInstance(typeof(AddGalbeRoLayerCommandBase).Assembly.GetTypes().Single(t => t.Name == (string)name[0]));
+                AddGalbeRoLayerCommandBase command = LayerCommand((string)name[0]);
                 command.OnCreate(app);
                 Answering("ok", command.OnClick);
             }
