@@ -69,6 +69,8 @@ namespace ArcTiler.Tests
             Assert.Equal(tiles.OrderBy(t => t), app.Map.Display.Rasters.Select(r => r.Path).OrderBy(p => p));
             Assert.All(app.Map.Display.Rasters, r => Assert.Equal(0, r.Transparency));
             Assert.Equal(tiles.Length, app.ProgressBar.Steps);
+            app.Map.Refresh();
+            Assert.Equal(2 * tiles.Length, app.ProgressBar.Steps);
         }
 
         public static IEnumerable<object[]> LayerCommands()

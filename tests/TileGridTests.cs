@@ -73,5 +73,12 @@ namespace ArcTiler.Tests
             WorldFileWriter.WriteWorldFile(worldFile, new Extent(100, 200, 612, 712), schema);
             Assert.Equal(new[] { "2", "0", "0", "-2", "100", "712" }, File.ReadAllLines(worldFile));
         }
+
+        [Fact]
+        public void WorldFileExtensionsFollowTheImageFormat()
+        {
+            Assert.Equal("jgw", WorldFileWriter.GetWorldFile("jpg"));
+            Assert.Equal("pgw", ArcTilerArcGIS.lib.WorldFileWriter.GetWorldFile("image/png"));
+        }
     }
 }

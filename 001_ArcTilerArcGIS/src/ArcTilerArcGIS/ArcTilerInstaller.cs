@@ -40,12 +40,13 @@ namespace ArcTilerArcGIS
 
             string basePythonFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), @"Python\2.7");
 
-            Process process = new Process();
-            process.StartInfo.FileName = basePythonFolder;
+            using Process process = new Process();
+            process.StartInfo.FileName = Path.Combine(basePythonFolder, "python.exe");
 
-            // The leading space and the assembly path make the argument string "<assembly path>
-            // install". The same path with "remove" is used on uninstall.
-            string installation = string.Format(@" {0} install", Assembly.GetExecutingAssembly().Location);
+            // The leading space and the assembly path, quoted so that a path with spaces stays one
+            // argument, make the argument string "<assembly path> install". The same path with
+            // "remove" is used on uninstall.
+            string installation = string.Format(@" ""{0}"" install", Assembly.GetExecutingAssembly().Location);
             process.StartInfo.Arguments = installation;
             _logger.Debug(@"Installing Service: " + installation);
             // Start returns once the process is launched and does not wait for it to exit. The
@@ -93,11 +94,11 @@ namespace ArcTilerArcGIS
             // Uninstall the service
             string basePythonFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), @"Python\2.7");
 
-            Process process = new Process();
-            process.StartInfo.FileName = basePythonFolder;
+            using Process process = new Process();
+            process.StartInfo.FileName = Path.Combine(basePythonFolder, "python.exe");
 
             // This mirrors the install arguments but passes "remove".
-            string uninstall = string.Format(@" {0} remove", Assembly.GetExecutingAssembly().Location);
+            string uninstall = string.Format(@" ""{0}"" remove", Assembly.GetExecutingAssembly().Location);
             process.StartInfo.Arguments = uninstall;
             _logger.Debug(@"Uninstalling Service: " + uninstall);
             process.Start();

@@ -114,7 +114,7 @@ namespace ArcTilerArcGIS.Lib
                         // after this line runs only once all downloads have ended. The fields set
                         // above must be assigned before the thread starts, because the worker
                         // reads them.
-                        ManualResetEvent eventX = new ManualResetEvent(false);
+                        using ManualResetEvent eventX = new ManualResetEvent(false);
                         TileJob tileJob = new TileJob();
                         tileJob.DoneEvent = eventX;
                         tileJob.Progressor = stepProgressor;
@@ -210,6 +210,7 @@ namespace ArcTilerArcGIS.Lib
                         if (timeSpan.Days <= TileTimeOut)
                         {
                             //如果该文件在配置文件制定的时间范围内，那么不删除，仍旧重用
+                            stepProgressor.Step();
                             continue;
                         }
                         else
@@ -255,9 +256,9 @@ namespace ArcTilerArcGIS.Lib
                     //等待所有瓦片下载完成
                     events.WaitAll();
 
-                    // This holds the number of tiles queued for download, whatever each download's
-                    // outcome, and it is the count shown in the pre-cache message.
-                    tileJob.failedCount = tilesWantedList.Count;
+                    // This holds the number of downloaded tiles now in the cache, and it is the
+                    // count shown in the pre-cache message.
+                    tileJob.failedCount = tilesWantedList.Count(tile => m_fileCache.Exists(tile.Index));
                     logger.Debug("下载瓦片结束！！！");
                 }
             }

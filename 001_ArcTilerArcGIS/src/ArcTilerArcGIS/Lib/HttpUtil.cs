@@ -39,7 +39,7 @@ namespace ArcTilerArcGIS.Lib
         public static string RequestByJSON(string url, string method = "get", string entity = "")
         {
             // A new client per call, so headers never carry over between calls.
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             WebHeaderCollection header = new WebHeaderCollection
             {
                 {"Content-Type", "application/x-www-form-urlencoded"}
@@ -61,7 +61,8 @@ namespace ArcTilerArcGIS.Lib
             }
             else if (method.ToLower().Equals("json"))
             {
-                return client.UploadString(url, "application/json", entity);
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                return client.UploadString(url, "POST", entity);
             }
 
             return null;

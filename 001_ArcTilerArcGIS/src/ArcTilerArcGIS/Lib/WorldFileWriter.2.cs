@@ -14,9 +14,9 @@ public static string GetWorldFile(string format)
         {
             string Func = string.Empty;
 
-            // A format holding "jpeg" loses its first six characters before matching. Unmatched
-            // formats return an empty string.
-            if (format.Contains("jpeg"))
+            // A format holding "image/" loses its first six characters before matching, so
+            // "image/png" becomes "png". Unmatched formats return an empty string.
+            if (format.Contains("image/"))
             {
                 format = format.Substring(6, format.Length - 6);
             }

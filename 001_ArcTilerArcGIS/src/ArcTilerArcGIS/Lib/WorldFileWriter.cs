@@ -23,11 +23,11 @@ namespace ArcTilerArcGIS.Lib
 			}
 
 			// process known image format types
-			if (format.Equals("jg"))
+			if (format.Equals("jpg"))
 			{
 				worldFile = "jgw";
 			}
-			// This starts a new if chain, so "jg" maps to "jgw" and then matches none of the
+			// This starts a new if chain, so "jpg" maps to "jgw" and then matches none of the
 			// following branches.
 			if (format.Equals("jpeg"))
 			{

@@ -103,9 +103,9 @@ namespace ArcTilerArcGIS.commands
 				}
 				catch
 				{
-					// If the retry also fails, this returns true, so the user is told they already
-					// run the newest version.
-					return true;
+					// If the retry also fails, the error reaches OnClick, which shows the version
+					// check's exception message.
+					throw;
 				}
 			}
 		}

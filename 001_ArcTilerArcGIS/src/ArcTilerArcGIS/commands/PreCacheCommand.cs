@@ -108,8 +108,8 @@ namespace ArcTilerArcGIS.commands
         }
 
         /// <summary>
-        /// Any exception from config, tile source, cache or the run itself is only logged, and the
-        /// user sees no message.
+        /// Any exception from config, tile source, cache or the run itself is logged and shown to
+        /// the user.
         /// </summary>
         private void PrepareToCacheMap()
         {
@@ -146,6 +146,8 @@ namespace ArcTilerArcGIS.commands
             catch (Exception exception)
             {
                 m_log.Error(exception.ToString());
+                MessageBox.Show(@"预先缓存地图出现异常：" + exception.Message, @"提示", MessageBoxButtons.OK,
+                                                  MessageBoxIcon.Asterisk);
             }
         }
         /// <summary>
