@@ -119,7 +119,7 @@ namespace GalbeRo.Web { public static class RequestHelper {
 			httpWebRequest.KeepAlive = true;
 			httpWebRequest.Headers.Add(GetString(12330), GetString(12364));
 			httpWebRequest.Headers.Add(GetString(12394), GetString(12428));
-			httpWebRequest.Headers.Add(GetString(12452), itsUserAgents[rnd.Next(0, 7)]);
+			httpWebRequest.Headers.Add(GetString(12452), itsUserAgents[rnd.Next(0, Math.Min(7, itsUserAgents.Count))]);
 		}
 		return FetchImage(httpWebRequest);
 	}
@@ -163,14 +163,18 @@ namespace GalbeRo.Web { public static class RequestHelper {
 				}
 				if (!string.IsNullOrEmpty(itsResult))
 				{
-					itsUserAgents = new Dictionary<int, string>();
+					Dictionary<int, string> userAgents = new Dictionary<int, string>();
 					string[] array = itsResult.Split(new char[1] { '#' })[1].Replace(GetString(13492), "").Split(new char[1] { '$' });
 					for (int num = 0; num < array.Length - 1; num++)
 					{
 						if (!string.IsNullOrEmpty(array[num + 1]))
 						{
-							itsUserAgents.Add(num, array[num + 1]);
+							userAgents.Add(userAgents.Count, array[num + 1]);
 						}
+					}
+					if (userAgents.Count > 0)
+					{
+						itsUserAgents = userAgents;
 					}
 					itsSettingsLoaded = true;
 				}

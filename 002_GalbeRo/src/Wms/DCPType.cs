@@ -8,7 +8,7 @@ namespace GalbeRo.Wms {
     #region DCPType
     public class DCPType :
         XmlObject        {
-        private Http _http;
+        private Http _http = new Http();
         public Http Http {
             get {
                 return _http;
@@ -28,8 +28,7 @@ namespace GalbeRo.Wms {
                 // The subtree reader stops at the end of the current element, so Http cannot read
                 // past it.
                 XmlReader subtree29 = reader.ReadSubtree();
-                // _http must already be assigned before reading; this fills the existing object
-                // and never creates one.
+                // This fills the existing Http object, which a new DCPType already holds.
                 _http.ReadXml(subtree29);
             }
         }

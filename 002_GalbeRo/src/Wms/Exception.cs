@@ -9,7 +9,7 @@ namespace GalbeRo.Wms
 	public class Exception :
 		XmlObject
 	{
-		List<string> _format;
+		List<string> _format = new List<string>();
 		public List<string> Format {
 			get { return _format; }
 			private set { _format = value; }
@@ -44,9 +44,9 @@ namespace GalbeRo.Wms
 
 		public override XElement ToXElement(String @namespace)
 		{
-			return new XElement(XName.Get("Exception", Namespace), 
+			return new XElement(XName.Get("Exception", @namespace), 
 				from format in Format
-				select new XElement(XName.Get("Format", Namespace), format)
+				select new XElement(XName.Get("Format", @namespace), format)
 				);
 		}
 	}

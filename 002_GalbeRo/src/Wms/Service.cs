@@ -382,17 +382,19 @@ namespace GalbeRo.Wms
             case "Name":
               serviceName = reader.ReadElementContentAsString();
 
-              // A name starting with "wmts" in any case has those four characters removed before
-              // the enum parse; any other name is parsed whole. Enum.Parse is case-insensitive
-              // here and throws if the remaining text names no ServiceName member.
-              if (serviceName.ToLower().StartsWith("wmts"))
+              // A name starting with "ogc:" in any case has that prefix removed before the enum
+              // parse; any other name is parsed whole. Enum.Parse is case-insensitive here and
+              // throws if the remaining text names no ServiceName member.
+              if (serviceName.ToLower().StartsWith("ogc:"))
               {
                 serviceName = serviceName.Substring(4);
               }
 
-              // ParseName is not consulted here, so the name is always parsed into the enum
-              // whatever that setting holds.
-              this.Name = (ServiceName)Enum.Parse(typeof(ServiceName), serviceName, true);
+              // The name is parsed into the enum only while ParseName is set.
+              if (ParseName)
+              {
+                this.Name = (ServiceName)Enum.Parse(typeof(ServiceName), serviceName, true);
+              }
               break;
 
             // KeywordList

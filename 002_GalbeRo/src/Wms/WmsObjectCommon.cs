@@ -104,7 +104,12 @@ namespace GalbeRo.Wms
 		public override void ReadXml(XmlReader reader)
 		{
 			reader.MoveToContent();
-			while (!reader.EOF)
+			// The reader stands on the operation's own start tag: its children are read up to its
+			// own end tag, which is consumed too. An empty element has no end tag to consume.
+			int depth = reader.Depth;
+			bool isEmpty = reader.IsEmptyElement;
+			reader.ReadStartElement();
+			while (!isEmpty && !reader.EOF && (reader.MoveToContent() != XmlNodeType.EndElement || reader.Depth > depth))
 			{
 				if (reader.IsStartElement())
 				{
@@ -131,6 +136,10 @@ namespace GalbeRo.Wms
 				{
 					reader.Read();
 				}
+			}
+			if (!isEmpty)
+			{
+				reader.ReadEndElement();
 			}
 		}
 

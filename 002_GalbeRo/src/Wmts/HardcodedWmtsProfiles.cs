@@ -28,10 +28,10 @@ namespace GalbeRo.Wmts
             // therefore succeed only if CrsIdentifier compares by value.
             AxisOrders = new Dictionary<CrsIdentifier, int[]>();
             AxisOrders.Add(CRS84, new int[] { 0, 1 });
-            AxisOrders.Add(YXEPSG4326, new int[] { 0, 1 });
             // This is the only entry whose index order is swapped: { 1, 0 } against { 0, 1 } for
             // the other two.
-            AxisOrders.Add(XYCH1903Plus, new int[] { 1, 0 });
+            AxisOrders.Add(YXEPSG4326, new int[] { 1, 0 });
+            AxisOrders.Add(XYCH1903Plus, new int[] { 0, 1 });
         }
 
         /// <summary>
