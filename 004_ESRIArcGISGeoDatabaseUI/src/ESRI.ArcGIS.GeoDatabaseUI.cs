@@ -34,12 +34,18 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
         /// Several properties are setter-only. Adding a getter here would add a vtable slot the
         /// native object does not have, and would move every later member.
         /// </summary>
+        [DispId(1610678272)]
+        ITable Table { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [DispId(1610678273)]
         IQueryFilter QueryFilter { [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [DispId(1610678274)]
         ISelectionSet SelectionSet { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [DispId(1610678276)]
         esriTableSelectionActions TableSelectionAction { [param: In] set; }
+        [DispId(1610678277)]
+        bool ShowSelected { get; [param: In] set; }
+        [DispId(1610678278)]
+        bool ShowAliasNamesInColumnHeadings { get; [param: In] set; }
         [DispId(1610678279)]
         ITableViewCallback Callback { [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         void Show([In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int parentHWnd, [In] ref tagRECT initialExtent, [In] bool initiallyVisible);
