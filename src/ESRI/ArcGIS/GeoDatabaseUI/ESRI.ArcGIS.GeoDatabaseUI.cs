@@ -52,8 +52,8 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
     }
 
     /// <summary>
-    /// Properties take one slot per accessor. Table, with get and set, fills the first two, which
-    /// is why QueryFilter's DispId is one higher than the Table DispId.
+    /// Properties take one slot per accessor but one DispId per property. Table, with get and set,
+    /// fills the first two slots, and QueryFilter's DispId is one higher than the Table DispId.
     /// </summary>
     [ComImport, Guid("EEDBF036-7E29-4C42-881E-B8E7ADDC727A"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ITableView3

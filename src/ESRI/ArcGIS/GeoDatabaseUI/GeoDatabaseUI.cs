@@ -6,10 +6,10 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 {
 	/// <summary>
 	/// The runtime creates this class from the COM class id in the Guid and routes each extern call
-	/// to the native object. ClassInterface(0) stops .NET from generating a class interface, so
-	/// callers reach the object only through the interfaces it lists.
+	/// to the native object. ClassInterfaceType.None stops .NET from generating a class interface,
+	/// so callers reach the object only through the interfaces it lists.
 	/// </summary>
-	[ComImport, Guid("D94954D3-FD95-4D12-9AAB-B6C08C433439"), TypeLibType(2), ClassInterface(0)]
+	[ComImport, Guid("D94954D3-FD95-4D12-9AAB-B6C08C433439"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
 	public class GdbAdminWindowFactoryClass : GdbAdminWindowFactory, IGdbAdminWindowFactory
 	{
 		/// <summary>
@@ -24,7 +24,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		public virtual extern void ShowDatasetLocks([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IDatasetName dataset);
 	}
 
-	[ComImport, TypeLibType(2), ClassInterface(0), Guid("281507BA-493D-4DEF-94A7-B0B5550D06FD")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("281507BA-493D-4DEF-94A7-B0B5550D06FD")]
 	public class HistoricalMarkerManagerClass : HistoricalMarkerManager, IHistoricalMarkerManager
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -32,18 +32,18 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 	}
 
 	/// <summary>
-	/// InterfaceType(1) makes this an IUnknown-only interface. Calls go by vtable slot in
+	/// InterfaceIsIUnknown makes this an IUnknown-only interface. Calls go by vtable slot in
 	/// declaration order, so reordering, inserting or removing members anywhere in such an
 	/// interface sends calls to the wrong native method.
 	/// </summary>
-	[ComImport, Guid("28232C3A-D7D8-450C-A1DA-9C1EF5A5A175"), TypeLibType(0x100), InterfaceType(1)]
+	[ComImport, Guid("28232C3A-D7D8-450C-A1DA-9C1EF5A5A175"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface ICalculator
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)]
 		ESRI.ArcGIS.Geometry.IEnvelope Calculate();
 	}
 
-	[ComImport, Guid("4FFEA595-65D7-431A-A102-F8377402DC88"), TypeLibType(0x100), InterfaceType(1)]
+	[ComImport, Guid("4FFEA595-65D7-431A-A102-F8377402DC88"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface ICalculatorCallback
 	{
 		/// <summary>
@@ -66,14 +66,14 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 	/// The parentWindow handle is passed as a 32-bit int because OLE_HANDLE is a 32-bit type.
 	/// Widening it to IntPtr would change the native signature.
 	/// </summary>
-	[ComImport, Guid("309194D6-CCEB-11D2-9F24-00C04F6BC886"), TypeLibType(256), InterfaceType(1)]
+	[ComImport, Guid("309194D6-CCEB-11D2-9F24-00C04F6BC886"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface ICalculatorUI
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)]
 		ESRI.ArcGIS.Geometry.IEnvelope DoModal([In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int parentWindow);
 	}
 
-	[ComImport, TypeLibType(256), InterfaceType(1), Guid("504996E3-9ABE-4A42-847D-39D641B7FD41")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("504996E3-9ABE-4A42-847D-39D641B7FD41")]
 	public interface ICalculatorUI2
 	{
 		/// <summary>
@@ -126,7 +126,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 	/// This interface has no TypeLibType flags. SelectedVersion is read after DoModal, and its bool
 	/// result tells the caller whether to use that version.
 	/// </summary>
-	[ComImport, Guid("B647D0BC-6221-4497-80DC-C12A7068C728"), InterfaceType(1)]
+	[ComImport, Guid("B647D0BC-6221-4497-80DC-C12A7068C728"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IChangeVersionDialog
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -140,7 +140,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		}
 	}
 
-	[ComImport, Guid("4657D94F-5FFB-11D3-9F6C-00C04F6BC886"), InterfaceType(1), TypeLibType(0x110)]
+	[ComImport, Guid("4657D94F-5FFB-11D3-9F6C-00C04F6BC886"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation)]
 	public interface IDefaultTableProperty
 	{
 		[DispId(1610678272)]
@@ -154,7 +154,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		}
 	}
 
-	[ComImport, InterfaceType(1), Guid("4147A361-EFC4-11D3-A0A4-00C04F6BC626"), TypeLibType(0x100)]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("4147A361-EFC4-11D3-A0A4-00C04F6BC626"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IExportOperation
 	{
 		/// <summary>
@@ -174,7 +174,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		void ExportFeatureClass([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IDatasetName inputDatasetName, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IQueryFilter inputQueryFilter, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.ISelectionSet inputSelectionSet, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGeometryDef inputGeometryDef, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IFeatureClassName outputFClassName, [In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int parantHWnd);
 	}
 
-	[ComImport, InterfaceType(1), TypeLibType(0x110), Guid("2F6E5F8B-B8B1-44BB-B55B-DBAA0321B9C2")]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation), Guid("2F6E5F8B-B8B1-44BB-B55B-DBAA0321B9C2")]
 	public interface IGPCalculatorUI
 	{
 		[DispId(1610678272)]
@@ -186,7 +186,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		}
 	}
 
-	[ComImport, InterfaceType(1), TypeLibType(0x110), Guid("331DC86B-6C88-4A46-A025-9A13BFFF5374")]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation), Guid("331DC86B-6C88-4A46-A025-9A13BFFF5374")]
 	public interface IGPQueryPropertyPage
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -196,7 +196,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
     /// This interface must list the same three methods, in the same order, that
     /// GdbAdminWindowFactoryClass implements.
     /// </summary>
-    [ComImport, Guid("31047739-1FD4-4732-9A27-D327252C340D"), InterfaceType(1)]
+    [ComImport, Guid("31047739-1FD4-4732-9A27-D327252C340D"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGdbAdminWindowFactory
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -207,21 +207,21 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
         void ShowDatasetLocks([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IDatasetName dataset);
     }
 
-    [ComImport, InterfaceType(1), Guid("F5E4DF8B-6CE9-449A-B1CF-B94ACFA41646"), TypeLibType(0x100)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("F5E4DF8B-6CE9-449A-B1CF-B94ACFA41646"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IHistoricalMarkerManager
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void DoModal([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IHistoricalWorkspace historicalWorkspace, [In, ComAliasName("ESRI.ArcGIS.esriSystem.OLE_HANDLE")] int hParentWnd);
 	}
 
-	[ComImport, InterfaceType(1), TypeLibType(0x100), Guid("FB895243-121E-11D3-80BA-0080C7625171")]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation), Guid("FB895243-121E-11D3-80BA-0080C7625171")]
 	public interface INewVersionDialog
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		bool DoModal();
 	}
 
-	[ComImport, InterfaceType(1), TypeLibType(0x100), Guid("097EE20C-4DA2-40C0-B43A-D2B5F37B1774")]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation), Guid("097EE20C-4DA2-40C0-B43A-D2B5F37B1774")]
 	public interface IPrivilegesDialog
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -232,7 +232,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 	/// These methods take an OLE_HANDLE and an OLE_COLOR. Each is marshalled as a plain int, with
 	/// ComAliasName recording the COM alias in metadata.
 	/// </summary>
-	[ComImport, InterfaceType(1), Guid("3F562D92-BB1C-4D4F-A1E3-998A1793C384")]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("3F562D92-BB1C-4D4F-A1E3-998A1793C384")]
 	public interface IProtectNameGeoDatabaseUI
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -241,7 +241,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		void ProtectOLE_COLOR([ComAliasName("ESRI.ArcGIS.esriSystem.OLE_COLOR")] int aColor);
 	}
 
-	[ComImport, Guid("813C9EEC-5D9D-40C8-918C-6725A73EEF10"), InterfaceType(1), TypeLibType(0x100)]
+	[ComImport, Guid("813C9EEC-5D9D-40C8-918C-6725A73EEF10"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IQueryPropertyPage2
 	{
 		[DispId(1610678272)]
@@ -287,7 +287,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		void FreeCursors();
 	}
 
-	[ComImport, InterfaceType(1), Guid("9D3D2768-7760-43F3-B200-69BB4D852180"), TypeLibType(0x100)]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("9D3D2768-7760-43F3-B200-69BB4D852180"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IQueryPropertyPageFieldInfo
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -298,7 +298,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		void RefreshFields();
 	}
 
-	[ComImport, TypeLibType(0x100), InterfaceType(1), Guid("1C1B8CE1-D23B-4EDE-9A0E-2F65AF61F1D1")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("1C1B8CE1-D23B-4EDE-9A0E-2F65AF61F1D1")]
 	public interface ITableCalculator
 	{
 		[DispId(1610678272)]
@@ -312,7 +312,7 @@ namespace ESRI.ArcGIS.GeoDatabaseUI
 		}
 	}
 
-	[ComImport, InterfaceType(1), Guid("BB16FF23-F083-4191-B921-6291CA3B512F"), TypeLibType(0x100)]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("BB16FF23-F083-4191-B921-6291CA3B512F"), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface ITableCharacteristics
 	{
 		/// <summary>
