@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// binds to a different component or fails at creation. ClassInterfaceType.None means no class
 	/// interface is generated; callers reach members only through the listed interfaces.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), Guid("327A7B2F-2F90-443D-98BD-56670F3F6492")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("327A7B2F-2F90-443D-98BD-56670F3F6492")]
 	public class GPTopologyLayerTypeClass : GPTopologyLayerType, IGPTopologyLayerType, ESRI.ArcGIS.DataSourcesFile.IGPLayerType, ESRI.ArcGIS.Geodatabase.IDEGeoDatasetType, ESRI.ArcGIS.Geodatabase.IGxFilterInfo, ESRI.ArcGIS.Geodatabase.IGPDataType , IClone
 	{
 		/// <summary>
@@ -134,7 +134,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Same import pattern as the topology layer type, with a separate Guid and a smaller set of
 	/// interfaces. Its members follow the same marshalling rules.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), Guid("69AED191-0644-4985-AF1E-F4C4374C4C70")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("69AED191-0644-4985-AF1E-F4C4374C4C70")]
 	public class GPTypeClass : GPType, ESRI.ArcGIS.Geodatabase.IGPDataType, IClone, IGPType 
 	{
 		public virtual extern string Name
@@ -215,7 +215,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Geoprocessing tool wrapper for updating a map server cache. All work runs in the native
 	/// component, and this class only declares the IGPFunction entry points.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), Guid("7F8CE87F-9BD2-40F8-8DBB-2224C51222A0")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("7F8CE87F-9BD2-40F8-8DBB-2224C51222A0")]
 	public class GPUpdateMapServerCacheClass : GPUpdateMapServerCache, IGPFunction 
 	{
 		/// <summary>
@@ -254,7 +254,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Same tool pattern as the cache update, here for updating cache scales. Only the Guid tells
 	/// the native components apart.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), Guid("C876A3E1-10ED-4840-833F-74450246E240")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("C876A3E1-10ED-4840-833F-74450246E240")]
 	public class GPUpdateMapServerCacheScalesClass : GPUpdateMapServerCacheScales, IGPFunction 
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -276,7 +276,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Tool wrapper for upgrading a cache storage format. It has the same four IGPFunction entry
 	/// points.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), Guid("D524FE54-3158-4320-A6F4-671C8CE78670")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("D524FE54-3158-4320-A6F4-671C8CE78670")]
 	public class GPUpgradeCacheStorageFormatClass : GPUpgradeCacheStorageFormat, IGPFunction 
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -298,7 +298,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Worker variant of the storage format upgrade. It has its own Guid and the same call
 	/// sequence: license check, then validation, then execution.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), Guid("A9D6ED5C-9E98-48FB-BE30-27959997C431")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("A9D6ED5C-9E98-48FB-BE30-27959997C431")]
 	public class GPUpgradeCacheStorageFormatWorkerClass : GPUpgradeCacheStorageFormatWorker, IGPFunction 
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -320,7 +320,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Tool wrapper for upgrading the storage format of a map server cache, following the same
 	/// IGPFunction contract as the classes above.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), Guid("1D300D80-D399-4E13-80F7-F49F0067879E")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("1D300D80-D399-4E13-80F7-F49F0067879E")]
 	public class GPUpgradeMapServerCacheStorageFormatClass : GPUpgradeMapServerCacheStorageFormat, IGPFunction 
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]

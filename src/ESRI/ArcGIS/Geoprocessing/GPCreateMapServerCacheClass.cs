@@ -16,7 +16,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		/// results come back as IGPMessages.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[return: MarshalAsAttribute(UnmanagedType.Interface)]
+		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ESRI.ArcGIS.Geodatabase.IGPMessages Validate([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IArray paramvalues, [In] bool updateValues, [In, MarshalAs(UnmanagedType.Interface)] IGPEnvironmentManager envMgr);
 
 		/// <summary>
@@ -33,7 +33,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		/// the parameter.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[return: MarshalAsAttribute(UnmanagedType.Struct)]
+		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object GetRenderer([In, MarshalAs(UnmanagedType.Interface)] IGPParameter pParam );
 		#endregion
 

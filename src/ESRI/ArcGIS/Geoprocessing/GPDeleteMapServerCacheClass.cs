@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// COM class wrapper for a geoprocessing tool; the runtime activates the native coclass by this
 	/// GUID, so the GUID must match the registered class or creation fails.
 	/// </summary>
-	[ComImport, Guid("D9BD0F46-BC3B-40B7-9FF8-93C521A589BF"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
+	[ComImport, Guid("D9BD0F46-BC3B-40B7-9FF8-93C521A589BF"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
 	public class GPDeleteMapServerCacheClass : GPDeleteMapServerCache, IGPFunction
 	{
         /// <summary>

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Wraps the native double value; the GUID selects the coclass at activation and must not
 	/// change.
 	/// </summary>
-	[ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(2), Guid("374C4574-5D6E-4D77-9A67-5489C6BBE932")]
+	[ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("374C4574-5D6E-4D77-9A67-5489C6BBE932")]
 	public class GPDoubleClass : GPDouble, IGPValue, IGPVariant, IGPDouble, IClone, IXMLSerialize, IPersistStream
 	{
         [MethodImpl(MethodImplOptions.InternalCall)]

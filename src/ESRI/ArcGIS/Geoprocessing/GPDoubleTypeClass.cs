@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Type descriptor for double values, separate from the value class; the GUID must match the
 	/// registered native coclass.
 	/// </summary>
-	[ComImport, Guid("2F418EF4-0FB4-40DB-9780-B5EE3926143E"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
+	[ComImport, Guid("2F418EF4-0FB4-40DB-9780-B5EE3926143E"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
 	public class GPDoubleTypeClass : GPDoubleType, IGPDataType, IGPDoubleType, IClone
 	{
         /// <summary>

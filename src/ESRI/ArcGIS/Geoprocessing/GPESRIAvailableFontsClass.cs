@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// COM wrapper for the available-fonts tool; activation depends on this GUID matching the
 	/// native coclass.
 	/// </summary>
-	[ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(2), Guid("01E4C3C7-E793-443A-8237-4D455BE6EE6D")]
+	[ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("01E4C3C7-E793-443A-8237-4D455BE6EE6D")]
 	public class GPESRIAvailableFontsClass : GPESRIAvailableFonts, IGPFunction
 	{
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// <summary>
 	/// COM wrapper for creating a feature service replica; the GUID binds it to the native coclass.
 	/// </summary>
-	[ComImport, TypeLibType(2), ClassInterface(ClassInterfaceType.None), Guid("F1E917EC-2244-4667-9A90-D187D56C9214")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("F1E917EC-2244-4667-9A90-D187D56C9214")]
 	public class GPESRICreateFeatureServiceReplicaClass : GPESRICreateFeatureServiceReplica, IGPFunction
 	{
         [MethodImpl(MethodImplOptions.InternalCall)]

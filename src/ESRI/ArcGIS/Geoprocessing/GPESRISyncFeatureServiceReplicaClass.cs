@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// <summary>
 	/// COM wrapper for syncing a feature service replica; the GUID binds it to the native coclass.
 	/// </summary>
-	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("42C961B1-60B8-4258-863C-D4D77623871F"), TypeLibType(2)]
+	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("42C961B1-60B8-4258-863C-D4D77623871F"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GPESRISyncFeatureServiceReplicaClass : GPESRISyncFeatureServiceReplica, IGPFunction
 	{
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	/// Wraps the native encrypted-string value; this class does not implement IGPVariant the way
 	/// the double value does.
 	/// </summary>
-	[ComImport, Guid("B76CD4DB-843B-4723-B174-A0833095F866"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
+	[ComImport, Guid("B76CD4DB-843B-4723-B174-A0833095F866"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class GPEncryptedStringClass : GPEncryptedString, IGPValue, IClone, IXMLSerialize, IPersistStream
 	{
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -70,7 +70,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		/// <summary>
 		/// Plain 32-bit integer; no marshalling attribute is needed for this type.
 		/// </summary>
-		public virtual extern Int32 HelpContext
+		public virtual extern int HelpContext
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
