@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("B5C0DBCB-9953-4E01-A753-88C7EC07AF4F")]
 	public class GPCovAnnoDomainClass : GPCovAnnoDomain, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Geodatabase.IGPDomain, IGPAnnoDomain, ESRI.ArcGIS.Geodatabase.IGxFilterInfo
 	{
-		#region "_IGPCovAnnoDomainClass Methods"
+		#region "IClone, IXMLSerialize and IPersistStream Methods"
 		/// <summary>
 		/// Clone, Assign, IsEqual and IsIdentical all take IClone, so any object implementing it
 		/// can be passed; type checks happen natively.
@@ -63,7 +63,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
 		#endregion
 
-		#region "_IGxFilterInfoClass Properties"
+		#region "IGxFilterInfo Properties"
 		/// <summary>
 		/// Filters used when opening items; returned as an IArray owned by the native side.
 		/// </summary>
@@ -81,7 +81,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		}
 		#endregion
 
-		#region "_IGPDomainClass Methods"
+		#region "IGPDomain Methods"
 		/// <summary>
 		/// Membership is reported as an IGPMessage, not a bool; callers check the message for an
 		/// error.

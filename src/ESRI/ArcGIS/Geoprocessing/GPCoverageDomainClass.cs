@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("56781190-D49B-11D5-9341-0080C71A3226")]
 	public class GPCoverageDomainClass : GPCoverageDomain, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Geodatabase.IGPDomain, IGPCoverageDomain, ESRI.ArcGIS.Geodatabase.IGxFilterInfo
 	{
-		#region "_IGPCoverageDomainClass Methods"
+		#region "IClone, IXMLSerialize and IPersistStream Methods"
 		/// <summary>
 		/// Every member forwards to the native object; signatures must stay in step with its
 		/// interface order.
@@ -59,7 +59,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
 		#endregion
 
-		#region "_IGxFilterInfoClass Properties"
+		#region "IGxFilterInfo Properties"
 		/// <summary>
 		/// Filters for opening items; the array is produced natively.
 		/// </summary>
@@ -77,7 +77,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		}
 		#endregion
 
-		#region "_IGPDomainClass Methods"
+		#region "IGPDomain Methods"
 		/// <summary>
 		/// Returns an IGPMessage describing whether the value belongs to this domain rather than a
 		/// bool.

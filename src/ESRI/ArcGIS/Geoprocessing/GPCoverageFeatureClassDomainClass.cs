@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("3FE7B260-CE52-11D5-933A-0080C71A3226")]
 	public class GPCoverageFeatureClassDomainClass : GPCoverageFeatureClassDomain, ESRI.ArcGIS.esriSystem.IClone, ESRI.ArcGIS.esriSystem.IXMLSerialize, ESRI.ArcGIS.esriSystem.IPersistStream, ESRI.ArcGIS.Geodatabase.IGPDomain, IGPCoverageFeatureClassDomain
 	{
-		#region "_IGPCoverageFeatureClassDomainClass Methods"
+		#region "IClone, IXMLSerialize and IPersistStream Methods"
 		/// <summary>
 		/// All members forward to the native object through InternalCall.
 		/// </summary>
@@ -54,7 +54,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		public virtual extern void GetSizeMax(out ESRI.ArcGIS.esriSystem._ULARGE_INTEGER pcbSize);
 		#endregion
 
-		#region "_IGPDomainClass Methods"
+		#region "IGPDomain Methods"
 		/// <summary>
 		/// Membership is reported as an IGPMessage; callers check it for an error instead of
 		/// expecting a bool.
@@ -64,7 +64,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		public virtual extern ESRI.ArcGIS.Geodatabase.IGPMessage MemberOf([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGPValue Value);
 		#endregion
 
-		#region "_IGPCoverageFeatureClassDomainClass Methods"
+		#region "IGPCoverageFeatureClassDomain Methods"
 
 		/// <summary>
 		/// AddType and DeleteType change the set of coverage feature class types this domain

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("B28D53D5-612A-4C93-9F11-5D4B7B7CF2F5")]
 	public class GPCreateMapServerCacheClass : GPCreateMapServerCache, IGPFunction
 	{
-		#region "_IGPCreateMapServerCacheClass Methods"
+		#region "IGPFunction Methods"
 		/// <summary>
 		/// With updateValues true the parameter values may be changed while they are checked;
 		/// results come back as IGPMessages.
@@ -25,9 +25,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Execute([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IArray paramvalues, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.ITrackCancel TrackCancel, [In, MarshalAs(UnmanagedType.Interface)] IGPEnvironmentManager envMgr, [In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IGPMessages message);
-		#endregion
 
-		#region "_IGPCreateMapServerCacheClass Methods"
 		/// <summary>
 		/// Returned as a VARIANT struct, so the managed result is an object whose type depends on
 		/// the parameter.
@@ -35,9 +33,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object GetRenderer([In, MarshalAs(UnmanagedType.Interface)] IGPParameter pParam );
-		#endregion
 
-		#region "_IGPCreateMapServerCacheClass Methods"
 		/// <summary>
 		/// Callers can check this before Execute to find out whether the tool may run.
 		/// </summary>

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("B2C861D1-5957-4BF9-AF30-870B4D61A5FF")]
 	public class GPCreateTilesClass : GPCreateTiles, IGPCreateTiles
 	{
-		#region "_IGPCreateTilesClass Methods"
+		#region "IGPCreateTiles Methods"
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CreateTiles([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IArray pInputs);
         /// <summary>

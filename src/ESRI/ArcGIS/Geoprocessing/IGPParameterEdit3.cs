@@ -19,8 +19,8 @@ namespace ESRI.ArcGIS.Geoprocessing
 		#region Methods
 
 		/// <summary>
-		/// Setters carry the DispIds shown; the ids and member order define the COM layout, so
-		/// neither may be reordered or renumbered.
+		/// Setters carry the DispIds shown. The member order defines the COM layout, so it may not
+		/// change; the ids only label the members and stay as given.
 		/// </summary>
 		[DispId(0x60010000)]
 		string Name { set; }

@@ -10,7 +10,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("7C9BDD1E-EAEB-4468-BC61-5572F460DCBC")]
 	public class GPCoordinateSystemTypeClass : GPCoordinateSystemType, ESRI.ArcGIS.Geodatabase.IGPDataType, IGPCoordinateSystemType, ESRI.ArcGIS.esriSystem.IClone
 	{
-		#region "_IGPCoordinateSystemTypeClass Methods"
+		#region "IClone Methods"
 		/// <summary>
 		/// InternalCall with extern means there is no managed body; every member here forwards to
 		/// the native object, and any marshalling change must match its interface layout.
@@ -29,7 +29,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 		public virtual extern bool IsIdentical([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.esriSystem.IClone other);
 		#endregion
 
-		#region "_IGPCoordinateSystemTypeClass Properties"
+		#region "IGPDataType Properties"
 		/// <summary>
 		/// Read-only: only a getter is declared, so the value comes from the native object and
 		/// cannot be set through this wrapper.
@@ -85,7 +85,7 @@ namespace ESRI.ArcGIS.Geoprocessing
 
 		#endregion
 
-		#region "_IGPCoordinateSystemTypeClass Methods"
+		#region "IGPDataType Methods"
 		/// <summary>
 		/// The text is passed as a BSTR; parsing and any error for text that cannot be read are
 		/// left to the native side.
