@@ -4,58 +4,51 @@ using System.Net;
 using GalbeRo.Extensions;
 using System.IO;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 
 namespace GalbeRo.Web { public static class RequestHelper {
 	private static readonly Random random = new Random();
 
-	private static int itsTimeout;
-	private static ICredentials itsCredentials;
+	private static int timeout;
+	private static ICredentials credentials;
 	public static string UserAgent;
-	private static bool itsSettingsLoaded;
-	private static string itsSubnet;
-	private static Dictionary<int, string> itsUserAgents;
+	private static bool settingsLoaded;
+	private static string urlSuffix;
+	private static Dictionary<int, string> userAgents;
 	private static Random rnd;
 
 	public static int Timeout {
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return itsTimeout;
+			return timeout;
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
-			itsTimeout = value;
+			timeout = value;
 		}
 	}
 
 	public static ICredentials Credentials {
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return itsCredentials;
+			return credentials;
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
-			itsCredentials = value;
+			credentials = value;
 		}
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	static RequestHelper()
 	{
-		UserAgent = string.Format(GetString(11654), new object[] { random.Next(10, 39), random.Next(1, 10), random.Next(DateTime.Today.Year - 4, DateTime.Today.Year), random.Next(12), random.Next(30) });
-		itsSettingsLoaded = false;
-		itsSubnet = GetString(11830);
-		itsUserAgents = new Dictionary<int, string>();
+		UserAgent = string.Format(GetString(11654), random.Next(10, 39), random.Next(1, 10), random.Next(DateTime.Today.Year - 4, DateTime.Today.Year), random.Next(12), random.Next(30));
+		settingsLoaded = false;
+		urlSuffix = GetString(11830);
+		userAgents = new Dictionary<int, string>();
 		rnd = new Random();
 		Timeout = 10000;
 		LoadSettings();
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static byte[] FetchImage(HttpWebRequest webRequest)
 	{
 		HttpWebResponse httpWebResponse = webRequest.GetSyncResponse(Timeout);
@@ -78,17 +71,16 @@ namespace GalbeRo.Web { public static class RequestHelper {
 		{
 			if (httpWebResponse != null)
 			{
-				((IDisposable)httpWebResponse).Dispose();
+				httpWebResponse.Dispose();
 			}
 		}
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static byte[] FetchImage(Uri uri)
 	{
 		if (uri.ToString().ToLower().Contains(GetString(11990)))
 		{
-			uri = new Uri(uri.ToString() + itsSubnet);
+			uri = new Uri(uri.ToString() + urlSuffix);
 		}
 		HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
 		if (Credentials == null)
@@ -119,29 +111,28 @@ namespace GalbeRo.Web { public static class RequestHelper {
 			httpWebRequest.KeepAlive = true;
 			httpWebRequest.Headers.Add(GetString(12330), GetString(12364));
 			httpWebRequest.Headers.Add(GetString(12394), GetString(12428));
-			httpWebRequest.Headers.Add(GetString(12452), itsUserAgents[rnd.Next(0, Math.Min(7, itsUserAgents.Count))]);
+			httpWebRequest.Headers.Add(GetString(12452), userAgents[rnd.Next(0, Math.Min(7, userAgents.Count))]);
 		}
 		return FetchImage(httpWebRequest);
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static void LoadSettings()
 	{
-		if (!itsSettingsLoaded)
+		if (!settingsLoaded)
 		{
 			try
 			{
-				itsUserAgents = new Dictionary<int, string>();
-				itsUserAgents.Add(0, GetString(12468));
-				itsUserAgents.Add(1, GetString(12590));
-				itsUserAgents.Add(2, GetString(12710));
-				itsUserAgents.Add(3, GetString(12828));
-				itsUserAgents.Add(4, GetString(12948));
-				itsUserAgents.Add(5, GetString(13068));
-				itsUserAgents.Add(6, GetString(13186));
-				itsUserAgents.Add(7, GetString(13306));
+				userAgents = new Dictionary<int, string>();
+				userAgents.Add(0, GetString(12468));
+				userAgents.Add(1, GetString(12590));
+				userAgents.Add(2, GetString(12710));
+				userAgents.Add(3, GetString(12828));
+				userAgents.Add(4, GetString(12948));
+				userAgents.Add(5, GetString(13068));
+				userAgents.Add(6, GetString(13186));
+				userAgents.Add(7, GetString(13306));
 				string settingsUrl = GetString(13424);
-				string itsResult = string.Empty;
+				string settingsReply = string.Empty;
 				using (HttpWebResponse response = ((HttpWebRequest)WebRequest.Create(settingsUrl)).GetResponse() as HttpWebResponse)
 				{
 					if (response.StatusCode == HttpStatusCode.OK)
@@ -150,33 +141,33 @@ namespace GalbeRo.Web { public static class RequestHelper {
 						{
 							using (StreamReader streamReader = new StreamReader(stream))
 							{
-								itsResult = streamReader.ReadToEnd();
+								settingsReply = streamReader.ReadToEnd();
 							}
 						}
 					}
 					response.Close();
 				}
-				if (!string.IsNullOrEmpty(itsResult))
+				if (!string.IsNullOrEmpty(settingsReply))
 				{
-					itsSubnet = itsResult.Split(new char[1] { '#' })[0];
-					itsSettingsLoaded = true;
+					urlSuffix = settingsReply.Split('#')[0];
+					settingsLoaded = true;
 				}
-				if (!string.IsNullOrEmpty(itsResult))
+				if (!string.IsNullOrEmpty(settingsReply))
 				{
-					Dictionary<int, string> userAgents = new Dictionary<int, string>();
-					string[] array = itsResult.Split(new char[1] { '#' })[1].Replace(GetString(13492), "").Split(new char[1] { '$' });
-					for (int num = 0; num < array.Length - 1; num++)
+					Dictionary<int, string> receivedUserAgents = new Dictionary<int, string>();
+					string[] agentParts = settingsReply.Split('#')[1].Replace(GetString(13492), "").Split('$');
+					for (int i = 0; i < agentParts.Length - 1; i++)
 					{
-						if (!string.IsNullOrEmpty(array[num + 1]))
+						if (!string.IsNullOrEmpty(agentParts[i + 1]))
 						{
-							userAgents.Add(userAgents.Count, array[num + 1]);
+							receivedUserAgents.Add(receivedUserAgents.Count, agentParts[i + 1]);
 						}
 					}
-					if (userAgents.Count > 0)
+					if (receivedUserAgents.Count > 0)
 					{
-						itsUserAgents = userAgents;
+						userAgents = receivedUserAgents;
 					}
-					itsSettingsLoaded = true;
+					settingsLoaded = true;
 				}
 			}
 			catch
@@ -185,21 +176,19 @@ namespace GalbeRo.Web { public static class RequestHelper {
 		}
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
-	private static string GetErrorMessage(HttpWebResponse response, string input)
+	private static string GetErrorMessage(HttpWebResponse response, string url)
 	{
-		string text = string.Format(CultureInfo.InvariantCulture, GetString(13500), new object[2] { input, response.ContentType });
+		string message = string.Format(CultureInfo.InvariantCulture, GetString(13500), url, response.ContentType);
 		if (response.ContentType.StartsWith(GetString(13700), StringComparison.OrdinalIgnoreCase))
 		{
 			using (Stream stream = response.GetResponseStream())
 			{
-				text = text + string.Format(CultureInfo.InvariantCulture, GetString(13712), new object[1] { ReadToString(stream) });
+				message = message + string.Format(CultureInfo.InvariantCulture, GetString(13712), ReadToString(stream));
 			}
 		}
-		return text;
+		return message;
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static string ReadToString(Stream stream)
 	{
 		using (StreamReader streamReader = new StreamReader(stream, true))
@@ -212,7 +201,6 @@ namespace GalbeRo.Web { public static class RequestHelper {
 		}
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static string GetString(int id)
 	{
 		return LayerIndexTable.ResourceStrings.GetString(id);
