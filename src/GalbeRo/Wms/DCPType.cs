@@ -27,9 +27,9 @@ namespace GalbeRo.Wms {
                 reader.MoveToContent();
                 // The subtree reader stops at the end of the current element, so Http cannot read
                 // past it.
-                XmlReader subtree29 = reader.ReadSubtree();
+                XmlReader subtree = reader.ReadSubtree();
                 // This fills the existing Http object, which a new DCPType already holds.
-                _http.ReadXml(subtree29);
+                _http.ReadXml(subtree);
             }
         }
         #endregion

@@ -28,7 +28,7 @@ namespace GalbeRo.Wms
 		{
 			// Href goes in the Xlink namespace while Type stays unqualified, matching what ReadXml
 			// reads.
-			return new XElement(XName.Get(GetString(5046), nameSpace), new object[]{new XAttribute(XName.Get(GetString(7086), WmsNamespaces.Xlink), (object)Href), new XAttribute(XName.Get(GetString(7074)), (object)Type)});
+			return new XElement(XName.Get(GetString(5046), nameSpace), new XAttribute(XName.Get(GetString(7086), WmsNamespaces.Xlink), Href), new XAttribute(XName.Get(GetString(7074)), Type));
 		}
 
 		public override void ReadXml(XmlReader reader)
@@ -147,8 +147,8 @@ namespace GalbeRo.Wms
 		{
 			// Uses the backing fields rather than the properties, so writing does not create empty
 			// lists.
-			XmlObject.WriteXmlList(GetString(5420), XmlObject.Namespace, writer, (IList<string>)format);
-			XmlObject.WriteXmlList<DCPType>(GetString(6016), XmlObject.Namespace, writer, (IList<DCPType>)dcpTypes);
+			XmlObject.WriteXmlList(GetString(5420), XmlObject.Namespace, writer, format);
+			XmlObject.WriteXmlList<DCPType>(GetString(6016), XmlObject.Namespace, writer, dcpTypes);
 		}
 
 		private static string GetString(int id)
