@@ -79,7 +79,7 @@ namespace GalbeRo.Cache
                 if (!Exists(index))
                     bytes = null;
                 else
-                    bytes = (byte[])File.ReadAllBytes(GetFileName(index));
+                    bytes = File.ReadAllBytes(GetFileName(index));
                 return bytes;
             }
             finally
@@ -121,13 +121,13 @@ namespace GalbeRo.Cache
                _format));
         }
 
-        private string GetFolder(TileIndex o)
+        private string GetFolder(TileIndex index)
         {
             // Tiles are laid out as directory/level/column/row.format, and any ':' in the level
             // text becomes '_' so it forms a legal folder name.
-            var folder = o.Level.ToString(CultureInfo.InvariantCulture);
+            var folder = index.Level.ToString(CultureInfo.InvariantCulture);
             folder = folder.Replace(':', '_');
-            return Path.Combine(_directory, folder, o.Col.ToString(CultureInfo.InvariantCulture));
+            return Path.Combine(_directory, folder, index.Col.ToString(CultureInfo.InvariantCulture));
         }
 
         #endregion
