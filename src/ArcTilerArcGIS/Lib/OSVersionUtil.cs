@@ -32,7 +32,6 @@ namespace ArcTilerArcGIS.Lib
     /// <para>Uses standard version table from http://msdn.microsoft.com/en-us/library/windows/apps/ms724832(v=VS.85).aspx</para>
     /// </summary>
     /// <returns>true if Vista or greater</returns>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static bool IsRunningOnVistaOrLater()
     {
       System.OperatingSystem os = System.Environment.OSVersion;
@@ -47,7 +46,6 @@ namespace ArcTilerArcGIS.Lib
     /// <para>Uses standard version table from http://msdn.microsoft.com/en-us/library/windows/apps/ms724832(v=VS.85).aspx </para>
     /// </summary>
     /// <returns>true if 7 or greater</returns>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static bool IsRunningOnWin7orLater()
     {
       System.OperatingSystem os = System.Environment.OSVersion;
@@ -62,7 +60,6 @@ namespace ArcTilerArcGIS.Lib
     /// Determine if the current OS Version is XP or earlier
     /// </summary>
     /// <returns>true if XP or earlier</returns>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static bool IsRunningOnXPorBefore()
     {
       System.OperatingSystem os = System.Environment.OSVersion;

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using ArcTilerArcGIS.Properties;
 
@@ -7,7 +6,6 @@ namespace ArcTilerArcGIS.Lib
 {
 	public partial class RectifyTool
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		static RectifyTool()
 		{
 			RectifyTool.ReportStartup();
@@ -15,7 +13,6 @@ namespace ArcTilerArcGIS.Lib
 			RectifyTool.Instance = new RectifyTool();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private RectifyTool()
 		{
 			RectifyTool.EnsureInitialized();
@@ -25,11 +22,9 @@ namespace ArcTilerArcGIS.Lib
 			this.LoadOffsetGrid();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PointLatLng WGS84ToGCJ02(PointLatLng inPoint)
 		{
-			bool flag = this.IsOutsideChina();
-			if (flag)
+			if (this.IsOutsideChina())
 			{
 				return inPoint;
 			}
@@ -39,11 +34,9 @@ namespace ArcTilerArcGIS.Lib
 			return new PointLatLng(lat, lon);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PointLatLng GCJ02ToWGS84(PointLatLng inPoint)
 		{
-			bool flag = this.IsOutsideChina();
-			if (flag)
+			if (this.IsOutsideChina())
 			{
 				return inPoint;
 			}
@@ -53,7 +46,6 @@ namespace ArcTilerArcGIS.Lib
 			return new PointLatLng(lat, lon);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadOffsetGrid()
 		{
 			Match match = (Match)RectifyTool.RegexMatch(RectifyTool.GetOffsetResource(), RectifyTool.GetStringById(13258));
@@ -74,8 +66,7 @@ namespace ArcTilerArcGIS.Lib
 			this.gridLoaded = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void InterpolateOffset(double lon, double lat, ref double wgLon, ref double wgLat)
+		internal void InterpolateOffset(double lon, double lat, ref double gcjLon, ref double gcjLat)
 		{
 			if (!this.gridLoaded)
 			{
@@ -106,12 +97,11 @@ namespace ArcTilerArcGIS.Lib
 				curLon = (curLon + lon + dLon) / 2.0;
 				curLat = (curLat + lat + dLat) / 2.0;
 			}
-			wgLon = curLon;
-			wgLat = curLat;
+			gcjLon = curLon;
+			gcjLat = curLat;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void InverseInterpolateOffset(double lon, double lat, ref double gcLon, ref double gcLat, double gcps_longitude = 0.0, double gcps_latitude = 0.0)
+		internal void InverseInterpolateOffset(double lon, double lat, ref double wgsLon, ref double wgsLat, double gcps_longitude = 0.0, double gcps_latitude = 0.0)
 		{
 			if (!this.gridLoaded)
 			{
@@ -142,71 +132,60 @@ namespace ArcTilerArcGIS.Lib
 				curLon = (curLon + lon - dLon) / 2.0;
 				curLat = (curLat + lat - dLat) / 2.0;
 			}
-			gcLon = curLon + gcps_longitude;
-			gcLat = curLat + gcps_latitude;
+			wgsLon = curLon + gcps_longitude;
+			wgsLat = curLat + gcps_latitude;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal int GridIndex(int x, int y)
 		{
 			return x + 660 * y;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool IsOutsideChina()
 		{
 			return false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EnsureInitialized()
 		{
 			Bootstrap2.Bootstrapper.s6hOqaKzXTQ1c();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReportStartup()
 		{
 			Hooks.Startup.kLjw4iIsCLsZtxc4lksN0j();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetOffsetResource()
 		{
 			return Resources.GetString944();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetStringById(int h)
 		{
 			return LayerIndexTable.ResourceStrings.GUXtjXpcDA(h);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object RegexMatch(object a, object b)
 		{
 			return Regex.Match((string)a, (string)b);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetCaptureValue(object m)
 		{
 			return ((Capture)m).Value;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double ParseDouble(object a)
 		{
 			return Convert.ToDouble((string)a);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetNextMatch(object m)
 		{
 			return ((Match)m).NextMatch();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsSuccessfulGroup(object a)
 		{
 			return ((Group)a).Success;
