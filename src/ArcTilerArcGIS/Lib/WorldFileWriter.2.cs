@@ -4,15 +4,13 @@ namespace ArcTilerArcGIS.lib
     using System.IO;
     using System.Linq;
     using System;
-    using System.Runtime.CompilerServices;
     using GalbeRo;
 
     public class WorldFileWriter
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public static string GetWorldFile(string format)
+        public static string GetWorldFile(string format)
         {
-            string Func = string.Empty;
+            string worldFile = string.Empty;
 
             // A format holding "image/" loses its first six characters before matching, so
             // "image/png" becomes "png". Unmatched formats return an empty string.
@@ -23,49 +21,48 @@ public static string GetWorldFile(string format)
 
             if (format == "tif")
             {
-                Func = "tfw";
+                worldFile = "tfw";
             }
 
             if (format == "jpg")
             {
-                Func = "jgw";
+                worldFile = "jgw";
             }
 
             if (format == "gif")
             {
-                Func = "gfw";
+                worldFile = "gfw";
             }
 
             if (format == "EMF")
             {
-                Func = "emfw";
+                worldFile = "emfw";
             }
 
             if (format == "png")
             {
-                Func = "pgw";
+                worldFile = "pgw";
             }
 
-            return Func;
+            return worldFile;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-public static void WriteWorldFile(string f, Extent extent, ITileSchema schema)
+        public static void WriteWorldFile(string fileName, Extent extent, ITileSchema schema)
         {
-            StreamWriter streamWriter = new StreamWriter(f);
-            double num;
+            StreamWriter streamWriter = new StreamWriter(fileName);
+            double yPixelSize;
             try
             {
                 // Pixel size is the extent width over the tile width in pixels at level "0", e.g.
                 // 2560 map units over 256 pixels gives 10.
-                double num2 = (extent.MaxX - extent.MinX) / schema.GetTileWidth("0");
+                double xPixelSize = (extent.MaxX - extent.MinX) / schema.GetTileWidth("0");
                 // Negated because image rows run downward while map Y runs upward.
-                num = (extent.MaxY - extent.MinY) / schema.GetTileHeight("0") * -1.0;
-                streamWriter.WriteLine(num2.ToString(CultureInfo.InvariantCulture));
+                yPixelSize = (extent.MaxY - extent.MinY) / schema.GetTileHeight("0") * -1.0;
+                streamWriter.WriteLine(xPixelSize.ToString(CultureInfo.InvariantCulture));
                 // Rows two and three are the rotation terms, zero for a north-up tile.
                 streamWriter.WriteLine("0");
                 streamWriter.WriteLine("0");
-                streamWriter.WriteLine(num.ToString(CultureInfo.InvariantCulture));
+                streamWriter.WriteLine(yPixelSize.ToString(CultureInfo.InvariantCulture));
                 // Lines five and six place the top-left corner, so MinX is paired with MaxY.
                 streamWriter.WriteLine(extent.MinX.ToString(CultureInfo.InvariantCulture));
                 streamWriter.WriteLine(extent.MaxY.ToString(CultureInfo.InvariantCulture));

@@ -52,12 +52,12 @@ namespace ArcTilerArcGIS.Lib
 		/// <summary>
 		/// Write world file
 		/// </summary>
-		/// <param name="f">File to write to</param>
+		/// <param name="fileName">File to write to</param>
 		/// <param name="extent">Extent of the tile</param>
 		/// <param name="schema">Tile Schema</param>
-		public static void WriteWorldFile(string f, Extent extent, ITileSchema schema)
+		public static void WriteWorldFile(string fileName, Extent extent, ITileSchema schema)
 		{
-			using (StreamWriter sw = new StreamWriter(f))
+			using (StreamWriter sw = new StreamWriter(fileName))
 			{
 				// Pixel size uses the width and height of level "0" for every tile; a 256-pixel
 				// tile spanning 512 map units gives 2.
