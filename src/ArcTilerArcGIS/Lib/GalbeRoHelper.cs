@@ -43,7 +43,7 @@ namespace ArcTilerArcGIS.Lib
         /// These static fields are shared by all GalbeRoHelper instances, and each Draw call
         /// overwrites them.
         /// </summary>
-        private static ISpatialReference m_Wgs84SpatialReference;
+        private static ISpatialReference m_tileSpatialReference;
         private static ISpatialReference m_SpatialReference;
         private string m_currentLevel;
         private static FileCache m_fileCache;
@@ -79,7 +79,7 @@ namespace ArcTilerArcGIS.Lib
                 m_SpatialReference = layerSpatialReference;
                 m_currentLevel = currentLevel;
                 m_fileCache = fileCache;
-                m_Wgs84SpatialReference = new SpatialReferences().GetSpatialReference(m_tileSource.Schema.Srs);
+                m_tileSpatialReference = new SpatialReferences().GetSpatialReference(m_tileSource.Schema.Srs);
                 m_Display = display;
                 // An empty extent skips all work: no progress bar, no download and no message.
                 if (activeView.Extent.IsEmpty == false)
@@ -104,31 +104,31 @@ namespace ArcTilerArcGIS.Lib
                         m_tilesWanted = fetchStrategy.GetTilesWanted(m_tileSource.Schema, activeView);
                     }
 
-                    if (m_tilesWanted.ToList().Count > 0)
+                    if (m_tilesWanted.Count > 0)
                     {
                         stepProgressor.MinRange = 0;
-                        stepProgressor.MaxRange = m_tilesWanted.ToList().Count;
+                        stepProgressor.MaxRange = m_tilesWanted.Count;
                         stepProgressor.Show();
 
                         // Draw blocks on this event until the worker thread sets it, so everything
                         // after this line runs only once all downloads have ended. The fields set
                         // above must be assigned before the thread starts, because the worker
                         // reads them.
-                        using ManualResetEvent eventX = new ManualResetEvent(false);
+                        using ManualResetEvent doneEvent = new ManualResetEvent(false);
                         TileJob tileJob = new TileJob();
-                        tileJob.DoneEvent = eventX;
+                        tileJob.DoneEvent = doneEvent;
                         tileJob.Progressor = stepProgressor;
-                        tileJob.isPreCache = isPreCache;
+                        tileJob.IsPreCache = isPreCache;
                         Thread fetchThread = new Thread(new ParameterizedThreadStart(FetchAndCreateWorldFile));
                         fetchThread.Start(tileJob);
-                        eventX.WaitOne();
+                        doneEvent.WaitOne();
 
-                        if (layerSpatialReference != null && m_Wgs84SpatialReference != null)
+                        if (layerSpatialReference != null && m_tileSpatialReference != null)
                         {
                             // This is true when the layer's factory code differs from the tile
                             // source's. It is left unchanged when either reference is null.
                             m_IsMatchSpatialReference =
-                                layerSpatialReference.FactoryCode == m_Wgs84SpatialReference.FactoryCode ? false : true;
+                                layerSpatialReference.FactoryCode == m_tileSpatialReference.FactoryCode ? false : true;
                         }
                         logger.Debug("是否匹配当前投影：" + m_IsMatchSpatialReference);
 
@@ -153,9 +153,9 @@ namespace ArcTilerArcGIS.Lib
                         //预缓存时提示导入结果
                         if (isPreCache)
                         {
-                            if (tileJob.failedCount > 0)
+                            if (tileJob.FetchedCount > 0)
                             {
-                                MessageBox.Show(string.Format("预缓存成功，共导入{0}块瓦片。", tileJob.failedCount), "提示",
+                                MessageBox.Show(string.Format("预缓存成功，共导入{0}块瓦片。", tileJob.FetchedCount), "提示",
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             else
@@ -169,7 +169,7 @@ namespace ArcTilerArcGIS.Lib
                         logger.Debug("没有该级别的数据！");
                     }
 
-                    logger.Debug("当前级别共需请求瓦片数：" + m_tilesWanted.ToList().Count);
+                    logger.Debug("当前级别共需请求瓦片数：" + m_tilesWanted.Count);
                 }
             }
             catch (Exception exception)
@@ -181,18 +181,18 @@ namespace ArcTilerArcGIS.Lib
         /// <summary>
         /// 下载瓦片，并创建世界文件
         /// </summary>
-        private void FetchAndCreateWorldFile(object objEventStepProgressor)
+        private void FetchAndCreateWorldFile(object state)
         {
-            ManualResetEvent eventX = null;
+            ManualResetEvent doneEvent = null;
 
             try
             {
-                TileJob tileJob = objEventStepProgressor as TileJob;
-                eventX = (ManualResetEvent)tileJob.DoneEvent;
+                TileJob tileJob = state as TileJob;
+                doneEvent = (ManualResetEvent)tileJob.DoneEvent;
                 IStepProgressor stepProgressor = (IStepProgressor)tileJob.Progressor;
 
                 List<TileInfo> tilesWantedList = new List<TileInfo>();
-                for (int i = 0; i < m_tilesWanted.ToList().Count; i++)
+                for (int i = 0; i < m_tilesWanted.Count; i++)
                 {
                     //如果缓存中已经存在请求的瓦片
                     if (m_fileCache.Exists(m_tilesWanted[i].Index))
@@ -245,7 +245,7 @@ namespace ArcTilerArcGIS.Lib
                     {
                         // The order must match the unpacking in FetchAndCreateTile: tile, event,
                         // pre-cache flag.
-                        object[] parameters = new object[] { tileInfo, events, tileJob.isPreCache };
+                        object[] parameters = new object[] { tileInfo, events, tileJob.IsPreCache };
 
                         ThreadPool.QueueUserWorkItem(
                             //让线程池来处理这些事件
@@ -258,7 +258,7 @@ namespace ArcTilerArcGIS.Lib
 
                     // This holds the number of downloaded tiles now in the cache, and it is the
                     // count shown in the pre-cache message.
-                    tileJob.failedCount = tilesWantedList.Count(tile => m_fileCache.Exists(tile.Index));
+                    tileJob.FetchedCount = tilesWantedList.Count(tile => m_fileCache.Exists(tile.Index));
                     logger.Debug("下载瓦片结束！！！");
                 }
             }
@@ -268,11 +268,11 @@ namespace ArcTilerArcGIS.Lib
             }
             finally
             {
-                if (eventX != null)
+                if (doneEvent != null)
                 {
                     // Setting the event in finally means Draw is released even when the worker
                     // throws. Without it, Draw would wait forever.
-                    eventX.Set();
+                    doneEvent.Set();
                 }
             }
         }
@@ -285,17 +285,17 @@ namespace ArcTilerArcGIS.Lib
             TileInfo tileInfo = null;
             MultipleThreadResetEvent events = null;
 
-            object[] a = (object[])data;
+            object[] parameters = (object[])data;
 
             // Three elements are required; any other shape is rejected before any cast.
-            if (a.Length != 3)
+            if (parameters.Length != 3)
             {
                 throw new ArgumentException("FetchData内部错误.");
             }
 
-            tileInfo = (TileInfo)a[0];
-            events = (MultipleThreadResetEvent)a[1];
-            bool isPreCache = (bool)a[2];
+            tileInfo = (TileInfo)parameters[0];
+            events = (MultipleThreadResetEvent)parameters[1];
+            bool isPreCache = (bool)parameters[2];
 
             if (m_trackCancel != null && !m_trackCancel.Continue())
             {
@@ -317,7 +317,7 @@ namespace ArcTilerArcGIS.Lib
                     // null and the tile is skipped without writing anything.
                     for (int i = 1; i <= fetchTimes; i++)
                     {
-                        tileBytes = (byte[])((ITileProvider)m_tileSource).GetTile(tileInfo); //由用户自己来定义数据来源，每一级别均可以对应着不同的URI
+                        tileBytes = ((ITileProvider)m_tileSource).GetTile(tileInfo); //由用户自己来定义数据来源，每一级别均可以对应着不同的URI
                         if (tileBytes != null)
                         {
                             break;
@@ -511,9 +511,6 @@ namespace ArcTilerArcGIS.Lib
             return tileSchema.GetTileInfos(transform.Extent, level).ToList();
         }
 
-        /// <summary>
-        /// 下载线程参数
-        /// </summary>
         /// <summary>Draws one cached tile, placed by the world file beside it.</summary>
         private void DrawTile(string tileUri)
         {
@@ -522,6 +519,9 @@ namespace ArcTilerArcGIS.Lib
             rasterLayer.Draw(esriDrawPhase.esriDPGeography, m_Display, m_trackCancel);
         }
 
+        /// <summary>
+        /// 下载线程参数
+        /// </summary>
         private class TileJob
         {
             /// <summary>
@@ -530,8 +530,8 @@ namespace ArcTilerArcGIS.Lib
             /// </summary>
             public object DoneEvent;
             public object Progressor;
-            public int failedCount;
-            public bool isPreCache;
+            public int FetchedCount;
+            public bool IsPreCache;
         }
     }
 }
