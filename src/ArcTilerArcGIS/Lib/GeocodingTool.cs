@@ -61,19 +61,18 @@ namespace ArcTilerArcGIS.Lib
             if (!string.IsNullOrEmpty(result) && result.Contains("{"))
             {
                 JObject jsonObj = JObject.Parse(result);
-                JObject resultt = null;
+                JObject resultObject = (JObject)jsonObj["result"];
                 JObject location = null;
-                resultt = (JObject)jsonObj["result"];
-                if (resultt != null)
+                if (resultObject != null)
                 {
-                    if (resultt["street_number"] != null)
+                    if (resultObject["street_number"] != null)
                     {
-                        mark.Name = resultt["street_number"].ToString();
+                        mark.Name = resultObject["street_number"].ToString();
                     }
                     #region 处理坐标转换
-                    if (resultt["location"] != null)
+                    if (resultObject["location"] != null)
                     {
-                        location = resultt["location"] as JObject;
+                        location = resultObject["location"] as JObject;
                         if (location != null && location["lat"] != null)
                         {
                             // The service returns GCJ-02 coordinates, which are converted to WGS84
@@ -82,15 +81,15 @@ namespace ArcTilerArcGIS.Lib
                         }
                     }
                     #endregion
-                    if (resultt["address_components"] != null)
+                    if (resultObject["address_components"] != null)
                     {
-                        location = resultt["address_components"] as JObject;
+                        JObject addressComponents = resultObject["address_components"] as JObject;
                         // All four address_components keys are read without null checks, so the
                         // reply is expected to contain each of them.
-                        mark.AdministrativeAreaName = location["province"].ToString();//省
-                        mark.CityName = location["city"].ToString();//市区
-                        mark.DistrictName = location["district"].ToString();//区
-                        mark.ThoroughfareName = location["street"].ToString();//街道
+                        mark.AdministrativeAreaName = addressComponents["province"].ToString();//省
+                        mark.CityName = addressComponents["city"].ToString();//市区
+                        mark.DistrictName = addressComponents["district"].ToString();//区
+                        mark.ThoroughfareName = addressComponents["street"].ToString();//街道
 
                         // When the province and city names are equal, the province is left out so
                         // the name is not repeated. For example, province "A" and city "A" with
@@ -121,15 +120,15 @@ namespace ArcTilerArcGIS.Lib
         {
             // The caller passes WGS84, but the service expects GCJ-02, so the point is shifted
             // before querying.
-            PointLatLng wgs84 = RectifyTool.Instance.WGS84ToGCJ02(location);
+            PointLatLng gcj02 = RectifyTool.Instance.WGS84ToGCJ02(location);
             // Six decimal places keep the query, and thus the cache key, stable for equal points.
             // Tencent takes lat,lng order here.
-            string tos = wgs84.Lat.ToString("0.000000") + "," + wgs84.Lng.ToString("0.000000");
-            string url = string.Format("https://apis.map.qq.com/ws/geocoder/v1/?address={0}&key={1}", tos, key != "" ? key : TencentMapKey);
+            string latLng = gcj02.Lat.ToString("0.000000") + "," + gcj02.Lng.ToString("0.000000");
+            string url = string.Format("https://apis.map.qq.com/ws/geocoder/v1/?address={0}&key={1}", latLng, key != "" ? key : TencentMapKey);
             string result = Singleton<FileCache2>.Instance.ReadCache(url, CacheOptions.CacheMode.Geocoding, TimeSpan.FromDays(30));
             if (string.IsNullOrEmpty(result))
             {
-                result = HttpUtil.Request(string.Format("https://apis.map.qq.com/ws/geocoder/v1/?location={1}&key={0}&get_poi=0", key != "" ? key : TencentMapKey, tos), "POST", "", "");
+                result = HttpUtil.Request(string.Format("https://apis.map.qq.com/ws/geocoder/v1/?location={1}&key={0}&get_poi=0", key != "" ? key : TencentMapKey, latLng), "POST", "", "");
                 if (!string.IsNullOrEmpty(result) && result.Contains("{"))
                 {
                     Singleton<FileCache2>.Instance.WriteCache(url, CacheOptions.CacheMode.Geocoding, result);
@@ -140,13 +139,12 @@ namespace ArcTilerArcGIS.Lib
             if (!string.IsNullOrEmpty(result) && result.Contains("{"))
             {
                 JObject jsonObj = JObject.Parse(result);
-                JObject resultt = null;
-                resultt = (JObject)jsonObj["result"];
-                if (resultt != null)
+                JObject resultObject = (JObject)jsonObj["result"];
+                if (resultObject != null)
                 {
-                    if (resultt["address"] != null)
+                    if (resultObject["address"] != null)
                     {
-                        mark.Address = resultt["address"].ToString();//地址
+                        mark.Address = resultObject["address"].ToString();//地址
                     }
                     // The returned point is the caller's original WGS84 location, not the shifted
                     // one sent to the service.
@@ -185,26 +183,26 @@ namespace ArcTilerArcGIS.Lib
             if (!string.IsNullOrEmpty(result) && result.Contains("{"))
             {
                 JObject jsonObj = JObject.Parse(result);
-                JObject resultt = null;
-                JArray regeocode = (JArray)jsonObj["geocodes"];
+                JObject resultObject = null;
+                JArray geocodes = (JArray)jsonObj["geocodes"];
                 // Only the first candidate in geocodes is used. An empty array leaves the
                 // Placemark with no fields set.
-                if (regeocode != null && regeocode.Count > 0)
+                if (geocodes != null && geocodes.Count > 0)
                 {
-                    resultt = regeocode[0] as JObject;
-                    if (resultt != null)
+                    resultObject = geocodes[0] as JObject;
+                    if (resultObject != null)
                     {
-                        if (resultt["formatted_address"] != null)
+                        if (resultObject["formatted_address"] != null)
                         {
-                            mark.Address = resultt["formatted_address"].ToString();//地址
+                            mark.Address = resultObject["formatted_address"].ToString();//地址
                         }
-                        if (resultt["location"] != null)
+                        if (resultObject["location"] != null)
                         {
                             // The location value is a single comma-separated string, split into
                             // two parts that are parsed as doubles.
-                            string[] array = resultt["location"].ToString().Split(',');
+                            string[] lngLat = resultObject["location"].ToString().Split(',');
                             //处理坐标转换
-                            mark.Point = RectifyTool.Instance.GCJ02ToWGS84(new PointLatLng(double.Parse(array[1]), double.Parse(array[0])));
+                            mark.Point = RectifyTool.Instance.GCJ02ToWGS84(new PointLatLng(double.Parse(lngLat[1]), double.Parse(lngLat[0])));
                         }
                     }
                 }
@@ -222,34 +220,33 @@ namespace ArcTilerArcGIS.Lib
         /// <returns>对应地址</returns>
         public static Placemark AMapReGeo(PointLatLng location, string key = "")
         {
-            PointLatLng wgs84 = RectifyTool.Instance.WGS84ToGCJ02(location);
+            PointLatLng gcj02 = RectifyTool.Instance.WGS84ToGCJ02(location);
             // AMap takes lng,lat order, the reverse of the Tencent query above.
-            string tos = wgs84.Lng.ToString("0.000000") + "," + wgs84.Lat.ToString("0.000000");
+            string lngLat = gcj02.Lng.ToString("0.000000") + "," + gcj02.Lat.ToString("0.000000");
             // radius=1000 limits the reverse lookup to within 1000 metres. extensions=all asks for
             // the full reply, of which only formatted_address is read.
-            string url = string.Format("http://restapi.amap.com/v3/geocode/regeo?output=json&location={0}&key={1}&radius=1000&extensions=all", tos, key != "" ? key : AMapKey);
+            string url = string.Format("http://restapi.amap.com/v3/geocode/regeo?output=json&location={0}&key={1}&radius=1000&extensions=all", lngLat, key != "" ? key : AMapKey);
             string result = Singleton<FileCache2>.Instance.ReadCache(url, CacheOptions.CacheMode.Geocoding, TimeSpan.FromDays(30));
             if (string.IsNullOrEmpty(result))
             {
-                result = HttpUtil.Request(string.Format("http://restapi.amap.com/v3/geocode/regeo?output=json&location={1}&key={0}&radius=1000&extensions=all", key != "" ? key : AMapKey, tos), "POST", "", "");
+                result = HttpUtil.Request(string.Format("http://restapi.amap.com/v3/geocode/regeo?output=json&location={1}&key={0}&radius=1000&extensions=all", key != "" ? key : AMapKey, lngLat), "POST", "", "");
                 if (!string.IsNullOrEmpty(result) && result.Contains("{"))
                 {
                     Singleton<FileCache2>.Instance.WriteCache(url, CacheOptions.CacheMode.Geocoding, result);
                 }
             }
 
-            Placemark  mark = new Placemark();
+            Placemark mark = new Placemark();
 
             if (!string.IsNullOrEmpty(result) && result.Contains("{"))
             {
                 JObject jsonObj = JObject.Parse(result);
-                JObject resultt = null;
-                resultt = (JObject)jsonObj["regeocode"];
-                if (resultt != null)
+                JObject resultObject = (JObject)jsonObj["regeocode"];
+                if (resultObject != null)
                 {
-                    if (resultt["formatted_address"] != null)
+                    if (resultObject["formatted_address"] != null)
                     {
-                        mark.Address = resultt["formatted_address"].ToString();//地址
+                        mark.Address = resultObject["formatted_address"].ToString();//地址
                     }
                     // As with Tencent, the original WGS84 input is kept as the point, not the
                     // GCJ-02 value.
@@ -274,12 +271,12 @@ namespace ArcTilerArcGIS.Lib
         {
             // There is no GCJ-02 conversion here, because the request declares coordtype=wgs84ll
             // and the WGS84 point is sent as is, in lat,lng order with six decimals.
-            string tos = location.Lat.ToString("0.000000") + "," + location.Lng.ToString("0.000000");
-            string url = string.Format("http://api.map.baidu.com/geocoder/v2/?ak={1}&callback=renderReverse&coordtype=wgs84ll location={0}&output=json&pois=0", tos, key != "" ? key : BaiduMapKey);
+            string latLng = location.Lat.ToString("0.000000") + "," + location.Lng.ToString("0.000000");
+            string url = string.Format("http://api.map.baidu.com/geocoder/v2/?ak={1}&callback=renderReverse&coordtype=wgs84ll location={0}&output=json&pois=0", latLng, key != "" ? key : BaiduMapKey);
             string result = Singleton<FileCache2>.Instance.ReadCache(url, CacheOptions.CacheMode.Geocoding, TimeSpan.FromDays(30));
             if (string.IsNullOrEmpty(result))
             {
-                result = HttpUtil.Request(string.Format("http://api.map.baidu.com/geocoder/v2/?ak={0}&callback=renderReverse&coordtype=wgs84ll location={1}&output=json&pois=0", key != "" ? key : BaiduMapKey, tos), "POST", "", "");
+                result = HttpUtil.Request(string.Format("http://api.map.baidu.com/geocoder/v2/?ak={0}&callback=renderReverse&coordtype=wgs84ll location={1}&output=json&pois=0", key != "" ? key : BaiduMapKey, latLng), "POST", "", "");
                 if (!string.IsNullOrEmpty(result) && result.Contains("{"))
                 {
                     // Baidu wraps its reply in a JSONP callback, so the
@@ -302,13 +299,12 @@ namespace ArcTilerArcGIS.Lib
             if (!string.IsNullOrEmpty(result) && result.Contains("{"))
             {
                 JObject jsonObj = JObject.Parse(result);
-                JObject resultt = null;
-                resultt = (JObject)jsonObj["result"];
-                if (resultt != null)
+                JObject resultObject = (JObject)jsonObj["result"];
+                if (resultObject != null)
                 {
-                    if (resultt["formatted_address"] != null)
+                    if (resultObject["formatted_address"] != null)
                     {
-                        mark.Address = resultt["formatted_address"].ToString();//地址
+                        mark.Address = resultObject["formatted_address"].ToString();//地址
                     }
                     mark.Point = location;
                 }
