@@ -94,7 +94,7 @@ namespace ArcTilerArcGIS.Lib
                 request.Accept = "*/*";
 
                 // response请求获取
-                using (var response = (WebResponse)request.GetResponse())
+                using (var response = request.GetResponse())
                 {
                     using (Stream respStream = response.GetResponseStream())
                     {
@@ -107,7 +107,7 @@ namespace ArcTilerArcGIS.Lib
                         }
                         else
                         {
-                            MemoryStream ms = (MemoryStream)CryptoHelpers.CopyStreamToMemory(respStream, false); // 注意：流对象没有提供设置字节长度的方法，可以通过间接方式实现
+                            MemoryStream ms = CryptoHelpers.CopyStreamToMemory(respStream, false); // 注意：流对象没有提供设置字节长度的方法，可以通过间接方式实现
                             // An unknown charset name makes GetEncoding throw.
                             result = Encoding.GetEncoding(charset).GetString(ms.ToArray());
                         }
@@ -127,7 +127,7 @@ namespace ArcTilerArcGIS.Lib
             using (HttpWebResponse response = ((HttpWebRequest)WebRequest.Create(url)).GetResponse() as HttpWebResponse)
             {
                 // Any status other than 200 returns an empty string.
-                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                if (response.StatusCode == HttpStatusCode.OK)
                 {
                     using (Stream respStream = response.GetResponseStream())
                     {

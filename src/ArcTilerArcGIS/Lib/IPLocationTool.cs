@@ -9,32 +9,32 @@ namespace ArcTilerArcGIS.Lib
         /// </summary>
         public static string GetAddressIP()
         {
-            string AddressIP = "";
+            string addressIP = "";
             try
             {
                 // 请求外网ip调用的url接口地址
                 string getIpUrl = "http://pv.sohu.com/cityjson";
 
                 // The page is decoded as gb2312.
-                string resStr = HttpUtil.Request(getIpUrl, "get", "", "gb2312");
+                string reply = HttpUtil.Request(getIpUrl, "get", "", "gb2312");
 
                 // The +9 skips the key and the characters after it, up to the start of the value.
-                int begindex = resStr.IndexOf("strIP") + 9;
+                int beginIndex = reply.IndexOf("strIP") + 9;
 
-                int endindex = resStr.IndexOf("//", begindex) - begindex;
+                int length = reply.IndexOf("//", beginIndex) - beginIndex;
 
-                AddressIP = resStr.Substring(begindex, endindex);
+                addressIP = reply.Substring(beginIndex, length);
 
-                AddressIP = AddressIP.Replace(" ", "");
+                addressIP = addressIP.Replace(" ", "");
             }
             catch (Exception)
             {
                 // Failures, including a null reply, return the value held so far, usually empty;
                 // they never throw.
-                return AddressIP;
+                return addressIP;
             }
 
-            return AddressIP;
+            return addressIP;
         }
     }
 }
