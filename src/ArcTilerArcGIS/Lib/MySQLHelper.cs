@@ -29,7 +29,7 @@ namespace ArcTilerArcGIS.Lib
         /// <summary>
         /// Reads the connection string from ArcTiler.dll.config on first use and returns the cached copy after that.
         /// </summary>
-        private static string ToString
+        private static string ConnectionString
         {
             get
             {
@@ -45,7 +45,7 @@ namespace ArcTilerArcGIS.Lib
             }
         }
 
-        private static MySqlConnection conn
+        private static MySqlConnection Connection
         {
             get
             {
@@ -54,7 +54,7 @@ namespace ArcTilerArcGIS.Lib
                     // The connection is opened once here and then reused; a failed Open leaves the
                     // field set to an unopened connection, which PrepareCommand opens again on the
                     // next call.
-                    MySQLHelper.connection = new MySqlConnection(MySQLHelper.ToString);
+                    MySQLHelper.connection = new MySqlConnection(MySQLHelper.ConnectionString);
                     MySQLHelper.connection.Open();
                 }
                 return MySQLHelper.connection;
@@ -81,7 +81,7 @@ namespace ArcTilerArcGIS.Lib
             }
         }
 
-        public static bool WriteUserInfo(int productType, bool isDog, string version, string licenseType, string mc, string os, int runTime, string ip)
+        public static bool WriteUserInfo(int productType, bool isDog, string version, string licenseType, string mac, string os, int runTime, string ip)
         {
             MySqlParameter[] commandParameters = new MySqlParameter[9];
             commandParameters[0] = new MySqlParameter("?product_type", MySqlDbType.UByte);
@@ -94,7 +94,7 @@ namespace ArcTilerArcGIS.Lib
             commandParameters[3] = new MySqlParameter("?license_type", MySqlDbType.VarChar);
             commandParameters[3].Value = licenseType;
             commandParameters[4] = new MySqlParameter("?mac", MySqlDbType.Text);
-            commandParameters[4].Value = mc;
+            commandParameters[4].Value = mac;
             commandParameters[5] = new MySqlParameter("?os", MySqlDbType.VarChar);
             commandParameters[5].Value = os;
             commandParameters[6] = new MySqlParameter("?run_time", MySqlDbType.UInt32);
@@ -104,10 +104,10 @@ namespace ArcTilerArcGIS.Lib
             commandParameters[8] = new MySqlParameter("?device_key", MySqlDbType.VarChar);
             // Device key joins product type, machine address and OS with underscores, e.g. 3,
             // "AA-BB", "Win7" gives "3_AA-BB_Win7".
-            commandParameters[8].Value = string.Format("{0}_{1}_{2}", productType, mc, os);
+            commandParameters[8].Value = string.Format("{0}_{1}_{2}", productType, mac, os);
             // True only when at least one row was inserted; connection and SQL errors are thrown
             // to the caller.
-            return MySQLHelper.ExecuteNonQuery(MySQLHelper.conn, CommandType.Text, MySQLHelper.InsertStr, commandParameters) > 0;
+            return MySQLHelper.ExecuteNonQuery(MySQLHelper.Connection, CommandType.Text, MySQLHelper.InsertStr, commandParameters) > 0;
         }
 
         public static int ExecuteNonQuery(MySqlConnection connection, CommandType cmdType, string cmdText, params MySqlParameter[] commandParameters)
