@@ -158,7 +158,7 @@ namespace ArcTilerArcGIS.Lib
             XmlConfigurator.Configure(new System.IO.FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location + ".config"));
         }
 
-        #region constucture
+        #region constructor
 
         /// <summary>
         /// Every new instance runs the base config setup.

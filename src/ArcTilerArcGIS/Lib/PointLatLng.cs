@@ -95,8 +95,8 @@ namespace ArcTilerArcGIS.Lib
       {
          if (!(obj is PointLatLng))
             return false;
-         PointLatLng ef = (PointLatLng)obj;
-         if (ef.Lng == Lng && ef.Lat == Lat)
+         PointLatLng other = (PointLatLng)obj;
+         if (other.Lng == Lng && other.Lat == Lat)
             return true;
          return false;
       }

@@ -28,9 +28,9 @@ namespace ArcTilerArcGIS.Lib
     {
       // A new helper is built on every run with the stored timeout, and progress goes to the
       // status bar's progress bar.
-      GalbeRoHelper _mapHelper = new GalbeRoHelper(_timeOut);
-      string msg = "";
-      _mapHelper.Draw(_app.StatusBar.ProgressBar, _view, _fileCache, null, null, ref msg, _tileSrc, null, true);
+      GalbeRoHelper mapHelper = new GalbeRoHelper(_timeOut);
+      string currentLevel = "";
+      mapHelper.Draw(_app.StatusBar.ProgressBar, _view, _fileCache, null, null, ref currentLevel, _tileSrc, null, true);
     }
   }
 }
