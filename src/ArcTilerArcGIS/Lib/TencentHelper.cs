@@ -36,8 +36,8 @@ namespace ArcTilerArcGIS.lib
             string strUrl = string.Format("https://apis.map.qq.com/ws/place/v1/search?output=json&key=YOUR_TENCENT_MAP_KEY&boundary=region({0},0,0,0)", HttpUtility.UrlEncode(keywords));
             string strResponseText = HttpHelper.Request(strUrl, "", "application/x-javascript; charset=UTF-8", "", "gzip,deflate");
 
-            string jsonp = GetJson(strResponseText);
-            JObject jobj = (JObject)JObject.Parse(jsonp);
+            string strJson = GetJson(strResponseText);
+            JObject jobj = JObject.Parse(strJson);
             JObject data = (JObject)jobj["data"];
 
             // The reply shape decides the branch: a title with no location reads the single hit
@@ -78,8 +78,8 @@ namespace ArcTilerArcGIS.lib
                     for (int i = 0; i < jarrData2.Count; i++)
                     {
                         JObject jobjTemp = jarrData2[i] as JObject;
-                        string strii = jobjTemp["short_lot_type"] + "," + jobjTemp["iname"].ToString() + "]";
-                        Placemark placemark = new Placemark(strii);
+                        string strName = jobjTemp["short_lot_type"] + "," + jobjTemp["iname"].ToString() + "]";
+                        Placemark placemark = new Placemark(strName);
                         // Both here and in GetPlacemark, latitude goes first when building the
                         // point: "pointy" is latitude and "pointx" is longitude.
                         PointLatLng p = new PointLatLng(double.Parse(jobjTemp["pointy"].ToString()), double.Parse(jobjTemp["pointx"].ToString()));

@@ -23,7 +23,6 @@ namespace ArcTilerArcGIS.Lib
 					map.Srs = node.Attributes["srs"].Value;
 					map.Profile = node.Attributes["profile"].Value;
 					map.Title = node.Attributes["title"].Value;
-					map.Title = node.Attributes["title"].Value;
 
 					if (node.Attributes["type"] != null) {
 						map.Type = node.Attributes["type"].Value;
