@@ -161,34 +161,34 @@ namespace ArcTilerArcGIS.Lib
 			return Resources.GetString944();
 		}
 
-		internal static object GetStringById(int h)
+		internal static object GetStringById(int id)
 		{
-			return LayerIndexTable.ResourceStrings.GUXtjXpcDA(h);
+			return LayerIndexTable.ResourceStrings.GUXtjXpcDA(id);
 		}
 
-		internal static object RegexMatch(object a, object b)
+		internal static object RegexMatch(object input, object pattern)
 		{
-			return Regex.Match((string)a, (string)b);
+			return Regex.Match((string)input, (string)pattern);
 		}
 
-		internal static object GetCaptureValue(object m)
+		internal static object GetCaptureValue(object capture)
 		{
-			return ((Capture)m).Value;
+			return ((Capture)capture).Value;
 		}
 
-		internal static double ParseDouble(object a)
+		internal static double ParseDouble(object text)
 		{
-			return Convert.ToDouble((string)a);
+			return Convert.ToDouble((string)text);
 		}
 
-		internal static object GetNextMatch(object m)
+		internal static object GetNextMatch(object match)
 		{
-			return ((Match)m).NextMatch();
+			return ((Match)match).NextMatch();
 		}
 
-		internal static bool IsSuccessfulGroup(object a)
+		internal static bool IsSuccessfulGroup(object group)
 		{
-			return ((Group)a).Success;
+			return ((Group)group).Success;
 		}
 
 		static partial void InitializeInstance(RectifyTool instance);
