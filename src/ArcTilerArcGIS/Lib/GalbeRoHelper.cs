@@ -191,7 +191,7 @@ namespace ArcTilerArcGIS.Lib
                 doneEvent = (ManualResetEvent)tileJob.DoneEvent;
                 IStepProgressor stepProgressor = (IStepProgressor)tileJob.Progressor;
 
-                List<TileInfo> tilesWantedList = new List<TileInfo>();
+                List<TileInfo> tilesToFetch = new List<TileInfo>();
                 for (int i = 0; i < m_tilesWanted.Count; i++)
                 {
                     //如果缓存中已经存在请求的瓦片
@@ -219,29 +219,29 @@ namespace ArcTilerArcGIS.Lib
                             // fails, the tile is simply absent, and the File.Exists check while
                             // drawing skips it.
                             File.Delete(tileUri);
-                            tilesWantedList.Add(m_tilesWanted[i]);
+                            tilesToFetch.Add(m_tilesWanted[i]);
                         }
                         #endregion
                     }
                     else //否则下载该瓦片，并保存于该路径下
                     {
-                        tilesWantedList.Add(m_tilesWanted[i]);
+                        tilesToFetch.Add(m_tilesWanted[i]);
                     }
-                    //每请求一次数据更新一次进度条。进度条的最大值为ext.Length，当前值为i
+                    //每请求一次数据更新一次进度条。进度条的最大值为m_tilesWanted.Count，当前值为i
                     stepProgressor.Step();
                 }
-                logger.Debug("下载瓦片：" + tilesWantedList.Count);
+                logger.Debug("下载瓦片：" + tilesToFetch.Count);
 
-                if (tilesWantedList.Count > 0)
+                if (tilesToFetch.Count > 0)
                 {
                     // SetMaxThreads changes the limit for the whole process's thread pool, not
                     // just these downloads, and stays in effect afterwards.
                     ThreadPool.SetMaxThreads(25, 25);
 
                     //存放一次下载的瓦片请求
-                    MultipleThreadResetEvent events = new MultipleThreadResetEvent(tilesWantedList.Count);
+                    MultipleThreadResetEvent events = new MultipleThreadResetEvent(tilesToFetch.Count);
 
-                    foreach (TileInfo tileInfo in tilesWantedList)
+                    foreach (TileInfo tileInfo in tilesToFetch)
                     {
                         // The order must match the unpacking in FetchAndCreateTile: tile, event,
                         // pre-cache flag.
@@ -258,7 +258,7 @@ namespace ArcTilerArcGIS.Lib
 
                     // This holds the number of downloaded tiles now in the cache, and it is the
                     // count shown in the pre-cache message.
-                    tileJob.FetchedCount = tilesWantedList.Count(tile => m_fileCache.Exists(tile.Index));
+                    tileJob.FetchedCount = tilesToFetch.Count(tile => m_fileCache.Exists(tile.Index));
                     logger.Debug("下载瓦片结束！！！");
                 }
             }
