@@ -46,9 +46,9 @@ namespace ArcTilerArcGIS
             // The leading space and the assembly path, quoted so that a path with spaces stays one
             // argument, make the argument string "<assembly path> install". The same path with
             // "remove" is used on uninstall.
-            string installation = string.Format(@" ""{0}"" install", Assembly.GetExecutingAssembly().Location);
-            process.StartInfo.Arguments = installation;
-            _logger.Debug(@"Installing Service: " + installation);
+            string installArguments = string.Format(@" ""{0}"" install", Assembly.GetExecutingAssembly().Location);
+            process.StartInfo.Arguments = installArguments;
+            _logger.Debug(@"Installing Service: " + installArguments);
             // Start returns once the process is launched and does not wait for it to exit. The
             // following log line marks the launch, not completion.
             process.Start();
@@ -98,9 +98,9 @@ namespace ArcTilerArcGIS
             process.StartInfo.FileName = Path.Combine(basePythonFolder, "python.exe");
 
             // This mirrors the install arguments but passes "remove".
-            string uninstall = string.Format(@" ""{0}"" remove", Assembly.GetExecutingAssembly().Location);
-            process.StartInfo.Arguments = uninstall;
-            _logger.Debug(@"Uninstalling Service: " + uninstall);
+            string uninstallArguments = string.Format(@" ""{0}"" remove", Assembly.GetExecutingAssembly().Location);
+            process.StartInfo.Arguments = uninstallArguments;
+            _logger.Debug(@"Uninstalling Service: " + uninstallArguments);
             process.Start();
             _logger.Debug(@"Service Uninstalled");
         }
