@@ -33,7 +33,7 @@ namespace AppBootstrap
             {
                 _cachePath = (string)path;
             }
-            if (CacheWritten)
+            if (CacheRootSet)
             {
                 DiskCache.FileCache2.Instance.SetCacheRoot(_cachePath);
             }
@@ -59,7 +59,7 @@ namespace AppBootstrap
         /// Set by FileCache2.SetCacheRoot, so SetCachePath only forwards paths after the cache has
         /// chosen its root.
         /// </summary>
-        public static bool CacheWritten;
+        public static bool CacheRootSet;
 
 
         partial void InitializeInstance(SettingsBootstrap instance);

@@ -25,7 +25,7 @@ namespace DiskCache
         public void SetCacheRoot(string path)
         {
             _cacheRoot = path;
-            AppBootstrap.SettingsBootstrap.CacheWritten = true;
+            AppBootstrap.SettingsBootstrap.CacheRootSet = true;
         }
 
         #region コンストラクタ.
@@ -50,45 +50,45 @@ namespace DiskCache
                 throw new Exception(LayerIndexTable.ResourceStrings.GetString(6004));
             }
 
-            // Target is the local (non-roaming) folder from settings; path is the same-named
-            // folder under roaming application data.
-            string backup = AppBootstrap.SettingsBootstrap.GetCachePath();
-            string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Path.DirectorySeparatorChar +
+            // cachePath is the local (non-roaming) folder from settings; roamingPath is the
+            // same-named folder under roaming application data.
+            string cachePath = AppBootstrap.SettingsBootstrap.GetCachePath();
+            string roamingPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Path.DirectorySeparatorChar +
                 LayerIndexTable.ResourceStrings.GetString(5990) + Path.DirectorySeparatorChar;
             // No roaming folder means nothing to migrate, so the settings path is used as is.
-            if (!Directory.Exists(path))
+            if (!Directory.Exists(roamingPath))
             {
-                SetCacheRoot(backup);
+                SetCacheRoot(cachePath);
                 return;
             }
             try
             {
                 // An existing roaming cache is moved when the target is free, otherwise discarded,
                 // so files are never merged.
-                if (!Directory.Exists(backup))
+                if (!Directory.Exists(cachePath))
                 {
-                    Directory.Move(path, backup);
+                    Directory.Move(roamingPath, cachePath);
                 }
                 else
                 {
-                    Directory.Delete(path, true);
+                    Directory.Delete(roamingPath, true);
                 }
-                SetCacheRoot(backup);
+                SetCacheRoot(cachePath);
             }
             catch (Exception ex)
             {
                 // If the move or delete fails, the cache keeps working from the roaming folder
                 // instead of the settings path.
-                SetCacheRoot(path);
+                SetCacheRoot(roamingPath);
                 System.Diagnostics.Trace.WriteLine(LayerIndexTable.ResourceStrings.GetString(6270) + ex.ToString());
             }
         }
 
-        private void HashKey(ref string name)
+        private void HashKey(ref string key)
         {
             // The key is hashed as UTF-16 bytes and written as hyphen-separated hex, so any key
             // yields a valid file name of fixed length.
-            name = System.BitConverter.ToString(_hasher.ComputeHash(Encoding.Unicode.GetBytes(name)));
+            key = System.BitConverter.ToString(_hasher.ComputeHash(Encoding.Unicode.GetBytes(key)));
         }
         #endregion
 
@@ -98,17 +98,16 @@ namespace DiskCache
         /// キャッシュを保存します。
         /// </summary>
         /// <param name="key">キー</param>
-        /// <param name="name">保存するオブジェクト</param>
-        /// <param name="etc">etc項目</param>
-        public void WriteCache(string key, CacheOptions.CacheMode name, string etc)
+        /// <param name="mode">カテゴリ</param>
+        /// <param name="value">保存する文字列</param>
+        public void WriteCache(string key, CacheOptions.CacheMode mode, string value)
         {
             try
             {
                 // Every failure, including a missing root or I/O error, is swallowed, so a write
                 // may silently not happen.
                 HashKey(ref key);
-                string path;
-                path = Path.Combine(this._cacheRoot, name.ToString()) + Path.DirectorySeparatorChar;
+                string path = Path.Combine(this._cacheRoot, mode.ToString()) + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
@@ -117,7 +116,7 @@ namespace DiskCache
                 // expiry.
                 using (StreamWriter writer = new StreamWriter(path + key + LayerIndexTable.ResourceStrings.GetString(6344), false, Encoding.UTF8))
                 {
-                    writer.Write(etc);
+                    writer.Write(value);
                 }
             }
             catch (Exception)
@@ -130,17 +129,16 @@ namespace DiskCache
         /// キャッシュを取得します。
         /// </summary>
         /// <param name="key">キー</param>
-        /// <param name="name">カテゴリ</param>
+        /// <param name="mode">カテゴリ</param>
         /// <param name="expiration">有効期限(TimeSpan)</param>
         /// <returns>キャッシュから取得した文字列</returns>
-        public string ReadCache(string key, CacheOptions.CacheMode name, TimeSpan expiration)
+        public string ReadCache(string key, CacheOptions.CacheMode mode, TimeSpan expiration)
         {
             string result = null;
             try
             {
                 HashKey(ref key);
-                string path;
-                path = Path.Combine(this._cacheRoot, name.ToString()) + Path.DirectorySeparatorChar + key + LayerIndexTable.ResourceStrings.GetString(6344);
+                string path = Path.Combine(this._cacheRoot, mode.ToString()) + Path.DirectorySeparatorChar + key + LayerIndexTable.ResourceStrings.GetString(6344);
                 if (File.Exists(path))
                 {
                     DateTime time = File.GetLastWriteTime(path);
@@ -172,12 +170,12 @@ namespace DiskCache
         /// キャッシュを取得します。(有効期限指定なし)
         /// </summary>
         /// <param name="key">キー</param>
-        /// <param name="name">カテゴリ</param>
+        /// <param name="mode">カテゴリ</param>
         /// <returns>キャッシュに格納されている文字列</returns>
-        public string ReadRecentCache(string key, CacheOptions.CacheMode name)
+        public string ReadRecentCache(string key, CacheOptions.CacheMode mode)
         {
             // Fixed 88-day window, roughly three months.
-            return ReadCache(key, name, TimeSpan.FromDays(88d));
+            return ReadCache(key, mode, TimeSpan.FromDays(88d));
         }
         #endregion
 
