@@ -40,15 +40,15 @@ namespace ArcTilerArcGIS.forms
             {
                 // If the first geocoder throws for any reason, the second one is tried with the
                 // same text; the user only sees a message if both fail.
-                Placemark rPlacemark = GeocodingTool.TencentMapGeo(txtKeySource.Text, "");
-                QueryResult(rPlacemark);
+                Placemark placemark = GeocodingTool.TencentMapGeo(txtKeySource.Text, "");
+                QueryResult(placemark);
             }
             catch
             {
                 try
                 {
-                    Placemark rPlacemark = GeocodingTool.AMapGeo(txtKeySource.Text, "");
-                    QueryResult(rPlacemark);
+                    Placemark placemark = GeocodingTool.AMapGeo(txtKeySource.Text, "");
+                    QueryResult(placemark);
                 }
                 catch (Exception)
                 {
@@ -61,7 +61,7 @@ namespace ArcTilerArcGIS.forms
         /// <summary>
         /// 将检索结果定位
         /// </summary>
-        private void QueryResult(Placemark point)
+        private void QueryResult(Placemark placemark)
         {
             try
             {
@@ -78,18 +78,18 @@ namespace ArcTilerArcGIS.forms
 
                 //检索点地图上标注并平移
                 IPoint pGeoPoint = new PointClass();
-                pGeoPoint.PutCoords(point.Point.Lng, point.Point.Lat);
+                pGeoPoint.PutCoords(placemark.Point.Lng, placemark.Point.Lat);
                 IGeographicCoordinateSystem pGeographicCoordinateSystem = new SpatialReferenceEnvironmentClass().CreateGeographicCoordinateSystem(4326);
-                IGeometry pPGeom = pGeoPoint;
+                IGeometry pGeometry = pGeoPoint;
                 //项目坐标从4326坐标系转成和数据相同坐标
-                pPGeom.SpatialReference = pGeographicCoordinateSystem;
+                pGeometry.SpatialReference = pGeographicCoordinateSystem;
 
                 //坐标投影转换
-                pPGeom.Project(pMap.SpatialReference);
+                pGeometry.Project(pMap.SpatialReference);
 
                 //平移地图到检索点
                 IEnvelope pDataExtent = pActiveView.Extent;
-                // pGeoPoint and pPGeom are the same object, so after Project the centre is already
+                // pGeoPoint and pGeometry are the same object, so after Project the centre is already
                 // in the map's spatial reference rather than WGS84 degrees.
                 pDataExtent.CenterAt(pGeoPoint);
                 pActiveView.Extent = pDataExtent;
@@ -101,11 +101,11 @@ namespace ArcTilerArcGIS.forms
                 // map over the flashing point.
                 pActiveView.Refresh();
 
-                IScreenDisplay pScreenDisplay = (IScreenDisplay)pActiveView.ScreenDisplay;
+                IScreenDisplay pScreenDisplay = pActiveView.ScreenDisplay;
                 pScreenDisplay.StartDrawing(
                 0,
                 (System.Int16)esriScreenCache.esriNoScreenCache);
-                MarkPoint(pScreenDisplay, pPGeom);
+                MarkPoint(pScreenDisplay, pGeometry);
                 pScreenDisplay.FinishDrawing();
             }
             catch (Exception ex)
@@ -122,23 +122,23 @@ namespace ArcTilerArcGIS.forms
         private void MarkPoint(IScreenDisplay pScreenDisplay, IGeometry pGeom)
         {
             //创建点符号
-            ISymbol pSms;
-            SimpleMarkerSymbol pMarkSmb = new SimpleMarkerSymbolClass();
-            pMarkSmb.Style = esriSimpleMarkerStyle.esriSMSCircle;
-            IRgbColor pc1 = new RgbColorClass();
-            pc1.Red = 255;
-            pMarkSmb.Color = pc1;
-            pMarkSmb.Outline = true;
-            pMarkSmb.OutlineColor = pc1;
-            pMarkSmb.Size = 15;
-            pSms = pMarkSmb as ISymbol;
+            ISymbol pSymbol;
+            SimpleMarkerSymbol pMarkerSymbol = new SimpleMarkerSymbolClass();
+            pMarkerSymbol.Style = esriSimpleMarkerStyle.esriSMSCircle;
+            IRgbColor pRedColor = new RgbColorClass();
+            pRedColor.Red = 255;
+            pMarkerSymbol.Color = pRedColor;
+            pMarkerSymbol.Outline = true;
+            pMarkerSymbol.OutlineColor = pRedColor;
+            pMarkerSymbol.Size = 15;
+            pSymbol = pMarkerSymbol as ISymbol;
             // NotXOrPen drawing makes a second draw of the same symbol at the same spot undo the
             // first, which is what lets the point flash and then disappear.
-            pSms.ROP2 = esriRasterOpCode.esriROPNotXOrPen;
+            pSymbol.ROP2 = esriRasterOpCode.esriROPNotXOrPen;
 
             //地图上闪烁标注点
             System.Threading.Thread.Sleep(1000);
-            pScreenDisplay.SetSymbol((ISymbol)pMarkSmb);
+            pScreenDisplay.SetSymbol((ISymbol)pMarkerSymbol);
             pScreenDisplay.DrawPoint(pGeom);
             System.Threading.Thread.Sleep(300);
             // Drawing a second time with the XOR-style raster op wipes the marker off again,
