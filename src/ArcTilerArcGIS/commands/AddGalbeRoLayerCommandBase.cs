@@ -86,23 +86,23 @@ namespace ArcTilerArcGIS.commands
                 GalbeRoLayer layer = new GalbeRoLayer(m_application, m_enumGalbeRoLayer);
                 layer.Name = m_name;
                 layer.Visible = true;
-                selectedMap.AddLayer((ILayer)layer);
+                selectedMap.AddLayer(layer);
                 // The flag is cleared before the view work, so a failure below is not retried on
                 // the next click.
                 if (m_isFirstLayer) {
                     m_isFirstLayer = false;
-                    IPoint fromPoint = new PointClass();
+                    IPoint centerPoint = new PointClass();
                     // The coordinates are longitude then latitude, because the point is tagged
                     // with EPSG 4326 (WGS84 geographic) on the next lines.
-                    fromPoint.PutCoords(106.8368, 33.231954);
+                    centerPoint.PutCoords(106.8368, 33.231954);
                     ISpatialReferenceFactory factory = new SpatialReferenceEnvironmentClass();
-                    IGeographicCoordinateSystem geog = factory.CreateGeographicCoordinateSystem(4326);
-                    fromPoint.SpatialReference = geog;
+                    IGeographicCoordinateSystem wgs84 = factory.CreateGeographicCoordinateSystem(4326);
+                    centerPoint.SpatialReference = wgs84;
                     // Project into the map's own coordinate system so that CenterAt compares like
                     // units.
-                    fromPoint.Project(selectedMap.SpatialReference);
+                    centerPoint.Project(selectedMap.SpatialReference);
                     IEnvelope extent = activeView.Extent;
-                    extent.CenterAt(fromPoint);
+                    extent.CenterAt(centerPoint);
                     // Extent returns a copy, so the moved envelope must be assigned back to take
                     // effect.
                     activeView.Extent = extent;

@@ -76,11 +76,11 @@ namespace ArcTilerArcGIS.commands
 			string url = @"http://updates.example/arctiler/REST/Version?software=ArcTiler";
 			try
 			{
-				string deserializedResult = HttpUtil.SimpleRequest(url);
+				string reply = HttpUtil.SimpleRequest(url);
 
-				if (!string.IsNullOrEmpty(deserializedResult))
+				if (!string.IsNullOrEmpty(reply))
 				{
-					if (deserializedResult == "True")
+					if (reply == "True")
 						return true;
 				}
 
@@ -91,11 +91,11 @@ namespace ArcTilerArcGIS.commands
 				// The request is retried once after any failure.
 				try
 				{
-					string deserializedResult = HttpUtil.SimpleRequest(url);
+					string reply = HttpUtil.SimpleRequest(url);
 
-					if (!string.IsNullOrEmpty(deserializedResult))
+					if (!string.IsNullOrEmpty(reply))
 					{
-						if (deserializedResult == "True")
+						if (reply == "True")
 							return true;
 					}
 

@@ -115,7 +115,7 @@ namespace ArcTilerArcGIS.commands
         {
             try
             {
-                var map = (IMap) ((IMxDocument) m_app.Document).FocusMap;
+                var map = ((IMxDocument) m_app.Document).FocusMap;
                 var parentView = (IActiveView) map;
                 GalbeRoLayer galberoLayer = GetGalbeRoLayer(map);
                 if (galberoLayer == null)

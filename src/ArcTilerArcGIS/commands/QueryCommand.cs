@@ -84,8 +84,8 @@ namespace ArcTilerArcGIS.commands
         /// </summary>
         public override void OnClick()
         {
-            QueryGeoForm f = new QueryGeoForm(m_application);
-            f.Show();
+            QueryGeoForm form = new QueryGeoForm(m_application);
+            form.Show();
         }
         #endregion
 
