@@ -16,7 +16,7 @@ namespace ArcTilerArcGIS.commands
             base.m_message = "清空缓存";
             base.m_toolTip = base.m_caption;
             base.m_name = "ClearCacheCommand";
-            base.m_bitmap = (System.Drawing.Bitmap)Properties.Resources.GetBitmap1152();
+            base.m_bitmap = Properties.Resources.GetBitmap1152();
         }
 
         public override void OnCreate(object hook)
