@@ -1,4 +1,4 @@
-// The start: does ArcMap's part for the plug-in and no more (see GAPS.md, "The start").
+// The start: does ArcMap's part for the plug-in and no more.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
